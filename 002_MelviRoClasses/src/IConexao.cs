@@ -7,7 +7,7 @@ namespace MelviRo.Classes
     /// Shared contract for database access; callers build SQL or pass parameter lists instead of
     /// talking to the connection directly.
     /// </summary>
-    interface IConexao
+    public interface IConexao
     {
         bool Executar(string sql);
         DataTable Consultar(string sql);

@@ -97,4 +97,13 @@ namespace MelviRo.ConsultarCNPJ
         [JsonProperty("code")]
         public string Code { get; set; }
     }
+
+    public class Qsa
+    {
+        [JsonProperty("nome")]
+        public string Nome { get; set; }
+
+        [JsonProperty("qual")]
+        public string Qual { get; set; }
+    }
 }

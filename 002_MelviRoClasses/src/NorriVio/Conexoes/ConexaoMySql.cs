@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 
 namespace NorriVio.Conexoes
 {
-    class ConexaoMySql : IConexao, IDisposable
+    public class ConexaoMySql : IConexao, IDisposable
     {
         MySqlConnection con = null;
 
