@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Updater.Classes;
+using Ionic.Zip;
 using System.Diagnostics;
 
 
@@ -19,7 +20,7 @@ namespace DorviTro
 
         private void FrmUpdater_Load(object sender, EventArgs e)
         {
-            gridAtualizacoes.Rows.Add(new object[] { Convert.ToDateTime(DateTime.Now).ToString("dd/MM/yyyy"), "Play NF-e", "v" + Convert.ToDateTime(DateTime.Now).ToString("ddMMyyy"), @"http://updates.example/updates/updateAlbeLix.zip", "updateAlbeLix.zip" });
+            gridAtualizacoes.Rows.Add(new object[] { Convert.ToDateTime(DateTime.Now).ToString("dd/MM/yyyy"), "Play NF-e", "v" + Convert.ToDateTime(DateTime.Now).ToString("ddMMyyy"), Properties.Settings.Default.UrlAtualizacao, "updateAlbeLix.zip" });
         }
 
         private void btnAtualizar_Click(object sender, EventArgs e)
@@ -128,7 +129,7 @@ namespace DorviTro
 
                         foreach (ZipEntry file in myZip)
                         {
-                            file.Extract(Application.StartupPath.ToString(), true);
+                            file.Extract(Application.StartupPath.ToString(), ExtractExistingFileAction.OverwriteSilently);
                         }
 
                         myZip.Dispose();

@@ -12,5 +12,14 @@ namespace DorviTro.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://updates.example/updates/updateAlbeLix.zip")]
+        public string UrlAtualizacao {
+            get {
+                return ((string)(this["UrlAtualizacao"]));
+            }
+        }
     }
 }

@@ -1,3 +1,7 @@
+using Ionic.Zip;
+// DotNetZip reports the start and the end of a save through SaveProgressEventArgs.
+using SaveEventArgs = Ionic.Zip.SaveProgressEventArgs;
+
 namespace Updater.Classes
 {
     public enum SelfExtractorFlavor
