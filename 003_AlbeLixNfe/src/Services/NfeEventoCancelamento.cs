@@ -70,8 +70,8 @@ namespace AlbeLix.Nfe.Services
             string pathArquivo = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Fabrikam Software";
 
             // Writes the whole outgoing batch to a fixed file under the user's application data
-            // folder, overwriting it on every call; the NFeTemp folder has to exist already,
-            // otherwise the write throws before anything is sent.
+            // folder, overwriting it on every call; the NFeTemp folder is created when missing.
+            Directory.CreateDirectory(pathArquivo + "\\NFeTemp");
             File.WriteAllText(pathArquivo + "\\NFeTemp\\NFe_teste.xml", xmlNode.OuterXml);
 
             string xmlRetorno = executar(xmlNode.OuterXml);

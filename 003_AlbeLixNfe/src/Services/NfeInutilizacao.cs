@@ -77,6 +77,7 @@ namespace AlbeLix.Nfe.Services
             //Agora envia para o SEFAZ
             nodeInutNFe = Serializacao.serializar(inutNfe);
 			string dirTemp = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Exemplo Software";
+			System.IO.Directory.CreateDirectory(dirTemp + @"\NFeTemp");
 			System.IO.File.WriteAllText(dirTemp + @"\NFeTemp\NFe_Inutilizacao_V4-nfe.xml", nodeInutNFe.OuterXml);
 
 			// The envelope was serialized again after Signature was attached, so the sent XML
