@@ -26,7 +26,11 @@ start)
     echo "sefaz: did not start, see $RUN/sefaz.log" >&2; exit 1
     ;;
 stop)
-    if vivo; then kill "$(cat "$PID")"; echo "sefaz: stopped"; else echo "sefaz: not running"; fi
+    if vivo; then
+        kill "$(cat "$PID")"
+        for i in $(seq 1 50); do vivo || break; sleep 0.1; done
+        echo "sefaz: stopped"
+    else echo "sefaz: not running"; fi
     rm -f "$PID"
     ;;
 *)
