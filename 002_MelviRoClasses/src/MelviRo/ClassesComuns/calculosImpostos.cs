@@ -15,7 +15,7 @@ namespace MelviRo.ClassesComuns
         /// paramDtEmpresa, the tax group lookup and the product lookup must each return a row, or
         /// reading row 0 throws.
         /// </summary>
-        public calculosImpostosInfo CalcularImpostoNovoClaudio(int paramGrupoImpostoID, decimal paramTotalItem, int paramProdutoID, DataTable paramDadosDestinatario, DataTable paramDtEmpresa)
+        public calculosImpostosInfo CalcularImpostoNovoAltetix(int paramGrupoImpostoID, decimal paramTotalItem, int paramProdutoID, DataTable paramDadosDestinatario, DataTable paramDtEmpresa)
         {
             tributacao_GrupoImpostoControl objGrupoImpostoControl = new tributacao_GrupoImpostoControl();
             itensControl objControleItem = new itensControl();
