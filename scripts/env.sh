@@ -1,8 +1,6 @@
 # Common environment for the scripts: sourced, not run.
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 export MONO_IOMAP=all
-export LANG=pt_BR.UTF-8
-export LC_ALL=pt_BR.UTF-8
 export ALBELIX_DB_PORT="${ALBELIX_DB_PORT:-3307}"
 mkdir -p "$ROOT/.run"
 if ! locale -a 2>/dev/null | grep -qi '^pt_BR.utf8$'; then
@@ -11,3 +9,4 @@ if ! locale -a 2>/dev/null | grep -qi '^pt_BR.utf8$'; then
     locale-gen >/dev/null 2>&1 || true
   fi
 fi
+export LANG=pt_BR.UTF-8

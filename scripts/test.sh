@@ -8,17 +8,18 @@ bash scripts/db.sh start || exit 1
 bash scripts/cert.sh || exit 1
 bash scripts/sefaz.sh start || exit 1
 bash scripts/smtp.sh start || exit 1
-rm -rf "$ROOT/.run/testresults"
-xvfb-run -a dotnet test tests/AlbeLix.Tests/AlbeLix.Tests.csproj --no-build -nologo \
-  --logger "trx;LogFileName=results.trx" --results-directory "$ROOT/.run/testresults"
+# The xunit console runner runs from the tests' folder, so Application.StartupPath is that folder, as the
+# program's own folder is when it runs.
+rm -f "$ROOT/.run/testresults.xml"
+cd tests/AlbeLix.Tests/bin/Debug
+xvfb-run -a mono xunit.console.exe AlbeLix.Tests.dll -parallel none -xml "$ROOT/.run/testresults.xml"
 rc=$?
-python3 - "$ROOT/.run/testresults/results.trx" <<'PY'
-import sys, re
+python3 - "$ROOT/.run/testresults.xml" <<'PY'
+import sys, xml.etree.ElementTree as ET
 try:
-    s = open(sys.argv[1], encoding="utf-8").read()
-    c = re.search(r'<Counters [^>]*', s).group(0)
-    get = lambda k: int(re.search(k + r'="(\d+)"', c).group(1))
-    print("%d passed, %d failed" % (get("passed"), get("failed")))
+    a = ET.parse(sys.argv[1]).getroot().find("assembly")
+    failed = int(a.get("failed")) + int(a.get("errors"))
+    print("%s passed, %d failed" % (a.get("passed"), failed))
 except Exception:
     print("0 passed, 1 failed")
 PY

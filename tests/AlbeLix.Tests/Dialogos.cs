@@ -36,6 +36,8 @@ namespace AlbeLix.Tests
             {
                 timer.Stop();
                 timer.Dispose();
+                // Takes in the quit message that Application.Exit leaves behind, which would end the next modal loop.
+                Application.DoEvents();
             }
             return textos;
         }

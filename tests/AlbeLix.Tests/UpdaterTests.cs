@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Threading;
@@ -11,8 +12,8 @@ using Xunit;
 namespace AlbeLix.Tests
 {
     /// <summary>
-    /// The update path of FrmUpdater: download from the address of DorviTro's setting (the test's config points it
-    /// at 127.0.0.1:18088, served here), backup, database changes of AlteracoesDB.txt, new files beside the program.
+    /// The update path of FrmUpdater: download from the address of DorviTro's setting (pointed at 127.0.0.1:18088, served
+    /// here), backup, database changes of AlteracoesDB.txt, new files beside the program.
     /// </summary>
     public class UpdaterTests
     {
@@ -32,6 +33,11 @@ namespace AlbeLix.Tests
 
         private static System.Collections.Generic.List<string> Atualizar()
         {
+            // The address of DorviTro's setting, pointed at this machine (Mono reads the settings from the runner's config).
+            Type configuracoes = typeof(FrmUpdater).Assembly.GetType("DorviTro.Properties.Settings");
+            SettingsBase padrao = (SettingsBase)configuracoes.GetProperty("Default").GetValue(null);
+            padrao["UrlAtualizacao"] = "http://127.0.0.1:18088/updateAlbeLix.zip";
+
             using (FrmUpdater frm = new FrmUpdater())
             {
                 frm.Show();
