@@ -1,7 +1,5 @@
-using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 
 namespace MelviRo.Classes
@@ -58,7 +56,7 @@ namespace MelviRo.Classes
                            "LEFT JOIN Cidades CI ON C.ClienteCidadeID = CI.Codigo) " +
                            "LEFT JOIN Estados E ON CI.EstadoID = E.Codigo";
 
-            return Consultar(isSql + " WHERE " + (paramSomenteAtivos ? "C.ClienteSituacao = 1 AND " : string.Empty) + "C.ClienteEmpresaID = @EmpresaID",
+            return objConexao.Consultar(isSql + " WHERE " + (paramSomenteAtivos ? "C.ClienteSituacao = 1 AND " : string.Empty) + "C.ClienteEmpresaID = @EmpresaID",
                              new SqlParametros("@EmpresaID", paramEmpresaID));
         }
 
@@ -68,7 +66,7 @@ namespace MelviRo.Classes
         /// <returns>DataTable com os campos da tabela Clientes</returns>
         public DataTable PesquisarClientePorCodigo(int paramClienteID)
         {
-            return Consultar(sqlDefault + "WHERE C.ClienteID = @ClienteID", new SqlParametros("@ClienteID", paramClienteID));
+            return objConexao.Consultar(sqlDefault + "WHERE C.ClienteID = @ClienteID", new SqlParametros("@ClienteID", paramClienteID));
         }
 
         /// <summary>
@@ -88,24 +86,6 @@ namespace MelviRo.Classes
         #endregion
 
         #region Funções da Classe
-
-        /// <summary>
-        /// Executa um SELECT com os valores passados como parâmetros (nunca concatenados no texto do SQL)
-        /// </summary>
-        private DataTable Consultar(string paramSql, params SqlParametros[] paramParametros)
-        {
-            using (MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["AlbeLixConnection"].ConnectionString))
-            using (MySqlCommand cmd = new MySqlCommand(paramSql, con))
-            {
-                foreach (SqlParametros parametro in paramParametros)
-                    cmd.Parameters.AddWithValue(parametro.Campo, parametro.Valor);
-
-                DataTable isDataTable = new DataTable();
-                con.Open();
-                isDataTable.Load(cmd.ExecuteReader());
-                return isDataTable;
-            }
-        }
 
         /// <summary>
         ///  Função que passa os parametro de clientesInfo para as variável que irá ser parametrizadas com os campos da tabela 

@@ -58,7 +58,17 @@ namespace NorriVio.Conexoes
 
         public DataTable Consultar(string sql)
         {
+            return Consultar(sql, new SqlParametros[0]);
+        }
+
+        /// <summary>
+        /// Consulta com os valores passados como parâmetros (@Nome no texto do SQL).
+        /// </summary>
+        public DataTable Consultar(string sql, params SqlParametros[] parametros)
+        {
             MySqlCommand cmd = new MySqlCommand(TraduzirSqlAccess(sql), con);
+            foreach (SqlParametros parametro in parametros)
+                cmd.Parameters.AddWithValue(parametro.Campo, parametro.Valor);
             DataTable result = new DataTable();
             try
             {
