@@ -36,10 +36,10 @@ namespace AlbeLix.Cadastros
             this.btnNovaOperacaoFiscalSaida = new System.Windows.Forms.Button();
             this.lblResultados = new System.Windows.Forms.Label();
             this.gridResultados = new System.Windows.Forms.DataGridView();
-            this.cbbTipo = new DllComponentes.ComboBoxNorriVio();
+            this.cbbTipo = new AlbeLix.Componentes.ComboBoxNorriVio();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.txtDescricao = new DllComponentes.TextBoxNorriVio();
+            this.txtDescricao = new AlbeLix.Componentes.TextBoxNorriVio();
             this.threadOperacoes = new System.ComponentModel.BackgroundWorker();
             this.Tributo_ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Tributo_Descricao = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -463,10 +463,10 @@ namespace AlbeLix.Cadastros
         public System.Windows.Forms.Button btnNovaOperacaoFiscalSaida;
         private System.Windows.Forms.Label lblResultados;
         private System.Windows.Forms.DataGridView gridResultados;
-        public DllComponentes.ComboBoxNorriVio cbbTipo;
+        public AlbeLix.Componentes.ComboBoxNorriVio cbbTipo;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
-        private DllComponentes.TextBoxNorriVio txtDescricao;
+        private AlbeLix.Componentes.TextBoxNorriVio txtDescricao;
         private System.ComponentModel.BackgroundWorker threadOperacoes;
         private System.Windows.Forms.DataGridViewTextBoxColumn Tributo_ID;
         private System.Windows.Forms.DataGridViewTextBoxColumn Tributo_Descricao;

@@ -1,5 +1,4 @@
 #region "using"
-using DllComponentes;
 using MelviRo.Classes;
 using System;
 using System.ComponentModel;

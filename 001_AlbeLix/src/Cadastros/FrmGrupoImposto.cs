@@ -1,4 +1,3 @@
-using DllComponentes;
 using MelviRo.Classes;
 using System;
 using System.Data;

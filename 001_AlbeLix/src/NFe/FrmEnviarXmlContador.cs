@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using MelviRo.Classes;
 using AlbeLix.Properties;
-using ElneVio;
+using Ionic.Zip;
 using System.IO;
 
 namespace AlbeLix.NFe

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using GarbeTra.ClassesComuns;
-using MelviRo.Negocios;
 using MelviRo.Classes;
 using MelviRo.ClassesComuns;
 using MessagingToolkit.Barcode;

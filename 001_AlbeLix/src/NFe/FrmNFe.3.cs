@@ -6,9 +6,7 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using MelviRo;
 using MelviRo.ClassesComuns;
-using MelviRo.ClassesIntegracao;
 using GarbeTra;
-using GarbeTra.Controles;
 
 namespace AlbeLix.NFe
 {

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using MelviRo.Classes;
-using MelviRo.GerenciadorBanco;
-using MelviRo.Comuns;
 using System.Net.Mime;
 using System.Runtime.CompilerServices;
 

@@ -3,18 +3,12 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using MelviRo.Classes;
-using MelviRo.Model;
-using MelviRo.Criptografia;
 using GarbeTra;
 using MessagingToolkit.Barcode;
 using System.Drawing.Imaging;
 using System.Drawing;
-using AlbeLix.Controle;
-using DllComponentes;
-using AlbeLix.NFe.Relatorios;
 using MelviRo.ClassesComuns;
 using System.IO;
-using ElneVio;
 
 namespace AlbeLix.NFe
 {

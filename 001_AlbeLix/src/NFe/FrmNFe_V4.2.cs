@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using MelviRo;
 using MelviRo.ClassesComuns;
-using MelviRo.NFeNFCe;
 
 namespace AlbeLix.NFe
 {

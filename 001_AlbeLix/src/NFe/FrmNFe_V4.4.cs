@@ -2,21 +2,12 @@ using AlbeLix.Classes;
 using MelviRo.Classes;
 using System;
 using System.Windows.Forms;
-using MelviRo.Funcoes;
-using AlbeLix.Classes.SefazWS;
-using AlbeLix.Crystal;
 using MessagingToolkit.Barcode;
-using DllComponentes;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Drawing;
 using System.Xml.Serialization;
-using MelviRo.ClassesJson;
-using AlbeLix.Nfe.Util.Impostos;
-using AlbeLix.Nfe.TipoDados;
 using AlbeLix.Nfe.Util;
-using AlbeLix.Nfe.Email;
-using MeldeTor.Classes;
 namespace AlbeLix.NFe
 {
     public partial class FrmNFe_V4 : Form
