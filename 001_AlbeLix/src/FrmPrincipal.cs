@@ -327,8 +327,8 @@ namespace AlbeLix
                 // Enum.Parse is case-sensitive and throws when SiglaEstado is not a member name.
                 // Nothing here catches that.
                 parametros.Uf = (Nfe.Parametros.NfeUfEnum)Enum.Parse(typeof(Nfe.Parametros.NfeUfEnum), dtEmpresaLogada.Rows[0]["SiglaEstado"].ToString());
-                parametros.Modelo = Nfe.Parametros.NfeModeloDocEnum.Mod55;//PADRAO NFE
-                parametros.TipoEmissao = Nfe.Parametros.TipoEmissaoNfeEnum.TeNormal;
+                parametros.Modelo = Nfe.Parametros.NfeModeloDocEnum.NFe;//PADRAO NFE
+                parametros.TipoEmissao = Nfe.Parametros.TipoEmissaoNfeEnum.NORMAL;
                 // These folders resolve against Environment.CurrentDirectory, not
                 // Application.StartupPath, so they follow the process working directory.
                 parametros.LocalArquivos = Environment.CurrentDirectory + "\\NFe_XML";
