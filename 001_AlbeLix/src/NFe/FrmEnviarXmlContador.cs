@@ -138,7 +138,7 @@ namespace AlbeLix.NFe
                 
                 // If the month folder exists but holds no entries, nothing is saved or sent. No
                 // message is shown and the button stays enabled.
-                if (zip.EntryFilenames.Count > 0)
+                if (zip.EntryFileNames.Count > 0)
                 {
                     // The name is built only from month name and year, so sending the same month
                     // again targets the same path.
@@ -168,7 +168,7 @@ namespace AlbeLix.NFe
                 // worker starting.
                 if (clsConexaoInternet.IsConnectedToInternet())
                 {
-                    lstEmails.Add(txtEmailContador.Text);
+                    lstEmails = new List<string> { txtEmailContador.Text };
 
                     List<string> lstxml = new List<string>();
 

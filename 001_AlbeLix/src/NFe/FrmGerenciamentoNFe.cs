@@ -56,6 +56,7 @@ namespace AlbeLix.NFe
             // The two check boxes behave as a pair, each setting the other to the opposite state.
             // Setting Checked to its current value raises no event, so the handlers do not loop.
             rbtFornecedor.Checked = !rbtCliente.Checked;
+            DestinoID = 0; // this handler runs on every switch, so a picked client/supplier ID is not reused for the other kind
             if (rbtCliente.Checked == true)
                 txtDestino.Text = " TODOS";
         }
@@ -265,8 +266,8 @@ namespace AlbeLix.NFe
                             dtNFe.Rows[i.Index]["Situacao"] = "Denegada";
                             // The visible Protocolo and Data e Hora columns show the denial
                             // protocol and date instead of the authorization ones.
-                            dtNFe.Rows[i.Index]["NFeProtolocoAutorizacao"] = dtNFe.Rows[i.Index]["DenegadaProtocolo"].ToString();
-                            dtNFe.Rows[i.Index]["NFeDataHoraAutorizacao"] = dtNFe.Rows[i.Index]["DenegadaData"].ToString();
+                            dtNFe.Rows[i.Index]["NFeProtolocoAutorizacao"] = dtNFe.Rows[i.Index]["NFeProtocoloDenegada"].ToString();
+                            dtNFe.Rows[i.Index]["NFeDataHoraAutorizacao"] = dtNFe.Rows[i.Index]["NFeDataHoraDenegada"].ToString();
                         }
                         else if (!string.IsNullOrEmpty(i.Cells["NFeProtocoloInutilizacao"].Value.ToString()))
                         {
