@@ -168,7 +168,7 @@ namespace AlbeLix.NFe
                 // worker starting.
                 if (clsConexaoInternet.IsConnectedToInternet())
                 {
-                    lstEmails.Add(txtEmailContador.Text);
+                    lstEmails = new List<string> { txtEmailContador.Text };
 
                     List<string> lstxml = new List<string>();
 
