@@ -585,11 +585,7 @@ UNION ALL SELECT 4314902,'Porto Alegre' UNION ALL SELECT 4305108,'Caxias do Sul'
 UNION ALL SELECT 5103403,'Cuiabá' UNION ALL SELECT 5108402,'Várzea Grande' UNION ALL SELECT 5208707,'Goiânia'
 UNION ALL SELECT 5201108,'Anápolis' UNION ALL SELECT 5300108,'Brasília') c;
 
--- Alíquotas interestaduais de ICMS (Resolução do Senado 22/1989): 7% das regiões Sul e Sudeste
--- (exceto ES) para Norte, Nordeste, Centro-Oeste e ES; 12% nas demais operações interestaduais.
-INSERT INTO EstadosAliquotas (EstadoOrigemID, EstadoDestinoID, ICMSAliquota)
-SELECT o.Codigo, d.Codigo, IF(o.Codigo IN (31,33,35,41,42,43) AND d.Codigo NOT IN (31,33,35,41,42,43), 7, 12)
-FROM Estados o JOIN Estados d ON o.Codigo <> d.Codigo;
+-- As alíquotas interestaduais (EstadosAliquotas) vêm de AliquotaEstados.txt, importado pelo programa ao iniciar.
 
 -- CFOP: entradas (1) e saídas (5) do estado; as de fora do estado (2 e 6) repetem a descrição.
 INSERT INTO Cfops (Codigo, Descricao) VALUES

@@ -61,4 +61,4 @@ CREATE TABLE EmpresasBloqueios (
 
 -- The program registers new companies itself with StatusID 9; they wait for release (Liberacao 0).
 INSERT INTO StatusEmpresas (ID, Descricao, Liberacao) VALUES
-(1,'Liberada',1),(2,'Bloqueada',0),(9,'Cadastro automático - aguardando liberação',0);
+(2,'Bloqueada',0),(9,'Cadastro automático - aguardando liberação',0);

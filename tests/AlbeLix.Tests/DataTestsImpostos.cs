@@ -15,6 +15,10 @@ namespace AlbeLix.Tests
         [Fact]
         public void CalculaIcmsIpiPisCofinsStEPartilhaDeVendaSPparaRJ()
         {
+            // A alíquota interestadual SP -> RJ, como o programa a importa de AliquotaEstados.txt
+            var aliquotas = new estadosAliquotasControl();
+            if (aliquotas.PesquisarRegistro(35, 33).Rows.Count == 0)
+                Assert.True(aliquotas.Inserir(new estadosAliquotasInfo { EstadoOrigemID = 35, EstadoDestinoID = 33, ICMSAliquota = 12 }));
             Assert.True(new itensControl().Inserir(new itensInfo { ItemEmpresaID = Empresa, ItemID = 1, ItemDescricao = "CERVEJA TESTE", ItemNCM = DataTestsBanco.NcmTeste, ItemTipo = 1, ItemSituacao = true }));
             Assert.True(new itensNcmSubstituicaoTributariaControl().Inserir(new itensNcmSubstituicaoTributariaInfo { STNcm = DataTestsBanco.NcmTeste, STEstadoID = 33, STIva = 40, STAliquotaInternaDestinatario = 18 }));
             var grupos = new tributacao_GrupoImpostoControl();
