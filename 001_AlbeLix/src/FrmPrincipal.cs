@@ -369,7 +369,7 @@ namespace AlbeLix
                 MessageBox.Show("Para realizar uma atualização com sucesso, por favor, verifique se o sistema está fechado em todos os terminais existentes!", "Informação do sistema", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // Process.Start throws when the updater file is absent. Any other failure here
                 // shows the same "not found" message.
-                Process.Start(Application.StartupPath + "\\DorviTro.exe");
+                Process.Start(Path.Combine(Application.StartupPath, "DorviTro.exe"));
             }
             catch
             {

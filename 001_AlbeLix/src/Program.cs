@@ -13,7 +13,9 @@ namespace AlbeLix
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new FrmPrincipal());
+            // The constructor shows the login; cancelled (no company picked), the program ends.
+            FrmPrincipal frmPrincipal = new FrmPrincipal();
+            if (FrmPrincipal.dtEmpresaLogada != null) Application.Run(frmPrincipal);
         }
     }
 }
