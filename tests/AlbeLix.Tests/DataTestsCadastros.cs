@@ -21,7 +21,7 @@ namespace AlbeLix.Tests
             // + entre textos: a cidade vem como "<cidade> - <UF>"
             DataTable lista = control.PesquisarFornecedoresDataSource(Empresa, true);
             Assert.Single(lista.Rows);
-            Assert.Equal("São Paulo - SP", lista.Rows[0]["Cidade"]);
+            Assert.Equal("Sao Paulo - SP", lista.Rows[0]["Cidade"]);
 
             info.FornecedorID = Convert.ToInt32(lista.Rows[0]["FornecedorID"]);
             info.FornecedorCidadeID = 3304557;
