@@ -285,9 +285,8 @@ namespace AlbeLix.Cadastros
             this.cbbRegimeTributacao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbbRegimeTributacao.FormattingEnabled = true;
             this.cbbRegimeTributacao.Items.AddRange(new object[] {
-            "1 - Simples Nacional",
-            "2 - Simples Nacional - excesso de sublimite de receita bruta",
-            "3 - Regime Normal"});
+            "1 - Simples nacional",
+            "2 - Tributação normal"});
             this.cbbRegimeTributacao.Location = new System.Drawing.Point(15, 200);
             this.cbbRegimeTributacao.Name = "cbbRegimeTributacao";
             this.cbbRegimeTributacao.Size = new System.Drawing.Size(520, 21);
