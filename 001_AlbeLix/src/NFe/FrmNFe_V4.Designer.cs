@@ -392,6 +392,7 @@ namespace AlbeLix.NFe
             // txtNumeroNFe
             this.txtNumeroNFe.Location = new Point(8, 42);
             this.txtNumeroNFe.Name = "txtNumeroNFe";
+            this.txtNumeroNFe.BorderStyle = BorderStyle.FixedSingle;
             this.txtNumeroNFe.Size = new Size(90, 21);
             this.txtNumeroNFe.TabIndex = 0;
             this.txtNumeroNFe.Leave += new EventHandler(this.txtNumeroNFe_Leave);
@@ -504,6 +505,7 @@ namespace AlbeLix.NFe
             // txtCFOP1
             this.txtCFOP1.Location = new Point(8, 102);
             this.txtCFOP1.Name = "txtCFOP1";
+            this.txtCFOP1.BorderStyle = BorderStyle.FixedSingle;
             this.txtCFOP1.Size = new Size(60, 21);
             this.txtCFOP1.TabIndex = 9;
             this.txtCFOP1.Leave += new EventHandler(this.txtCFOP1_Leave);
@@ -530,6 +532,7 @@ namespace AlbeLix.NFe
             // txtCFOP2
             this.txtCFOP2.Location = new Point(408, 102);
             this.txtCFOP2.Name = "txtCFOP2";
+            this.txtCFOP2.BorderStyle = BorderStyle.FixedSingle;
             this.txtCFOP2.Size = new Size(60, 21);
             this.txtCFOP2.TabIndex = 12;
             this.txtCFOP2.Leave += new EventHandler(this.txtCFOP2_Leave);
@@ -596,6 +599,7 @@ namespace AlbeLix.NFe
             // txtDescontoDosItens
             this.txtDescontoDosItens.Location = new Point(8, 216);
             this.txtDescontoDosItens.Name = "txtDescontoDosItens";
+            this.txtDescontoDosItens.BorderStyle = BorderStyle.FixedSingle;
             this.txtDescontoDosItens.Size = new Size(120, 21);
             this.txtDescontoDosItens.Text = "0,00";
             this.txtDescontoDosItens.TabIndex = 18;
@@ -608,6 +612,7 @@ namespace AlbeLix.NFe
             // txtDescontoDaNota
             this.txtDescontoDaNota.Location = new Point(134, 216);
             this.txtDescontoDaNota.Name = "txtDescontoDaNota";
+            this.txtDescontoDaNota.BorderStyle = BorderStyle.FixedSingle;
             this.txtDescontoDaNota.Size = new Size(120, 21);
             this.txtDescontoDaNota.Text = "0,00";
             this.txtDescontoDaNota.TabIndex = 19;
@@ -620,6 +625,7 @@ namespace AlbeLix.NFe
             // txtValorSeguro
             this.txtValorSeguro.Location = new Point(260, 216);
             this.txtValorSeguro.Name = "txtValorSeguro";
+            this.txtValorSeguro.BorderStyle = BorderStyle.FixedSingle;
             this.txtValorSeguro.Size = new Size(120, 21);
             this.txtValorSeguro.Text = "0,00";
             this.txtValorSeguro.TabIndex = 20;
@@ -632,6 +638,7 @@ namespace AlbeLix.NFe
             // txtOutrasDespesas
             this.txtOutrasDespesas.Location = new Point(386, 216);
             this.txtOutrasDespesas.Name = "txtOutrasDespesas";
+            this.txtOutrasDespesas.BorderStyle = BorderStyle.FixedSingle;
             this.txtOutrasDespesas.Size = new Size(120, 21);
             this.txtOutrasDespesas.Text = "0,00";
             this.txtOutrasDespesas.TabIndex = 21;
@@ -680,6 +687,7 @@ namespace AlbeLix.NFe
             // txtValorFrete
             this.txtValorFrete.Location = new Point(314, 284);
             this.txtValorFrete.Name = "txtValorFrete";
+            this.txtValorFrete.BorderStyle = BorderStyle.FixedSingle;
             this.txtValorFrete.Size = new Size(100, 21);
             this.txtValorFrete.Text = "0,00";
             this.txtValorFrete.TabIndex = 24;
@@ -717,6 +725,7 @@ namespace AlbeLix.NFe
             // txtMotorista
             this.txtMotorista.Location = new Point(788, 284);
             this.txtMotorista.Name = "txtMotorista";
+            this.txtMotorista.BorderStyle = BorderStyle.FixedSingle;
             this.txtMotorista.Size = new Size(200, 21);
             this.txtMotorista.TabIndex = 27;
             // label21
@@ -740,6 +749,7 @@ namespace AlbeLix.NFe
             // txtVolumes
             this.txtVolumes.Location = new Point(8, 342);
             this.txtVolumes.Name = "txtVolumes";
+            this.txtVolumes.BorderStyle = BorderStyle.FixedSingle;
             this.txtVolumes.Size = new Size(80, 21);
             this.txtVolumes.TabIndex = 29;
             // label23
@@ -750,6 +760,7 @@ namespace AlbeLix.NFe
             // txtEspecie
             this.txtEspecie.Location = new Point(94, 342);
             this.txtEspecie.Name = "txtEspecie";
+            this.txtEspecie.BorderStyle = BorderStyle.FixedSingle;
             this.txtEspecie.Size = new Size(220, 21);
             this.txtEspecie.ReadOnly = true;
             this.txtEspecie.TabStop = false;
@@ -770,6 +781,7 @@ namespace AlbeLix.NFe
             // txtPesoBruto
             this.txtPesoBruto.Location = new Point(350, 342);
             this.txtPesoBruto.Name = "txtPesoBruto";
+            this.txtPesoBruto.BorderStyle = BorderStyle.FixedSingle;
             this.txtPesoBruto.Size = new Size(100, 21);
             this.txtPesoBruto.Text = "0,00";
             this.txtPesoBruto.TabIndex = 32;
@@ -781,6 +793,7 @@ namespace AlbeLix.NFe
             // txtPesoLiquido
             this.txtPesoLiquido.Location = new Point(456, 342);
             this.txtPesoLiquido.Name = "txtPesoLiquido";
+            this.txtPesoLiquido.BorderStyle = BorderStyle.FixedSingle;
             this.txtPesoLiquido.Size = new Size(100, 21);
             this.txtPesoLiquido.Text = "0,00";
             this.txtPesoLiquido.TabIndex = 33;
@@ -817,6 +830,7 @@ namespace AlbeLix.NFe
             // txtInformacoesAdicionais
             this.txtInformacoesAdicionais.Location = new Point(8, 402);
             this.txtInformacoesAdicionais.Name = "txtInformacoesAdicionais";
+            this.txtInformacoesAdicionais.BorderStyle = BorderStyle.FixedSingle;
             this.txtInformacoesAdicionais.Size = new Size(1076, 28);
             this.txtInformacoesAdicionais.Multiline = true;
             this.txtInformacoesAdicionais.TabIndex = 36;
@@ -838,6 +852,7 @@ namespace AlbeLix.NFe
             // txtItemCodigoOrCodigoBarras
             this.txtItemCodigoOrCodigoBarras.Location = new Point(8, 42);
             this.txtItemCodigoOrCodigoBarras.Name = "txtItemCodigoOrCodigoBarras";
+            this.txtItemCodigoOrCodigoBarras.BorderStyle = BorderStyle.FixedSingle;
             this.txtItemCodigoOrCodigoBarras.Size = new Size(110, 21);
             this.txtItemCodigoOrCodigoBarras.TabIndex = 0;
             this.txtItemCodigoOrCodigoBarras.Leave += new EventHandler(this.txtItemCodigoOrCodigoBarras_Leave);
@@ -857,6 +872,7 @@ namespace AlbeLix.NFe
             // txtItemDescricao
             this.txtItemDescricao.Location = new Point(152, 42);
             this.txtItemDescricao.Name = "txtItemDescricao";
+            this.txtItemDescricao.BorderStyle = BorderStyle.FixedSingle;
             this.txtItemDescricao.Size = new Size(330, 21);
             this.txtItemDescricao.ReadOnly = true;
             this.txtItemDescricao.TabStop = false;
@@ -869,6 +885,7 @@ namespace AlbeLix.NFe
             // txtItemUnidadeMedida
             this.txtItemUnidadeMedida.Location = new Point(488, 42);
             this.txtItemUnidadeMedida.Name = "txtItemUnidadeMedida";
+            this.txtItemUnidadeMedida.BorderStyle = BorderStyle.FixedSingle;
             this.txtItemUnidadeMedida.Size = new Size(50, 21);
             this.txtItemUnidadeMedida.ReadOnly = true;
             this.txtItemUnidadeMedida.TabStop = false;
@@ -881,6 +898,7 @@ namespace AlbeLix.NFe
             // txtItemNCM
             this.txtItemNCM.Location = new Point(544, 42);
             this.txtItemNCM.Name = "txtItemNCM";
+            this.txtItemNCM.BorderStyle = BorderStyle.FixedSingle;
             this.txtItemNCM.Size = new Size(80, 21);
             this.txtItemNCM.ReadOnly = true;
             this.txtItemNCM.TabStop = false;
@@ -905,6 +923,7 @@ namespace AlbeLix.NFe
             // txtItemQuantidade
             this.txtItemQuantidade.Location = new Point(8, 86);
             this.txtItemQuantidade.Name = "txtItemQuantidade";
+            this.txtItemQuantidade.BorderStyle = BorderStyle.FixedSingle;
             this.txtItemQuantidade.Size = new Size(110, 21);
             this.txtItemQuantidade.Text = "0,0000";
             this.txtItemQuantidade.TabIndex = 6;
@@ -917,6 +936,7 @@ namespace AlbeLix.NFe
             // txtItemValorUnitario
             this.txtItemValorUnitario.Location = new Point(124, 86);
             this.txtItemValorUnitario.Name = "txtItemValorUnitario";
+            this.txtItemValorUnitario.BorderStyle = BorderStyle.FixedSingle;
             this.txtItemValorUnitario.Size = new Size(150, 21);
             this.txtItemValorUnitario.Text = "0,0000000000";
             this.txtItemValorUnitario.TabIndex = 7;
@@ -929,6 +949,7 @@ namespace AlbeLix.NFe
             // txtItemTotal
             this.txtItemTotal.Location = new Point(280, 86);
             this.txtItemTotal.Name = "txtItemTotal";
+            this.txtItemTotal.BorderStyle = BorderStyle.FixedSingle;
             this.txtItemTotal.Size = new Size(110, 21);
             this.txtItemTotal.Text = "0,00";
             this.txtItemTotal.ReadOnly = true;
@@ -1676,6 +1697,7 @@ namespace AlbeLix.NFe
             // txtTotalProdutos
             this.txtTotalProdutos.Location = new Point(8, 306);
             this.txtTotalProdutos.Name = "txtTotalProdutos";
+            this.txtTotalProdutos.BorderStyle = BorderStyle.FixedSingle;
             this.txtTotalProdutos.Size = new Size(170, 21);
             this.txtTotalProdutos.Text = "0,00";
             this.txtTotalProdutos.ReadOnly = true;
@@ -1690,6 +1712,7 @@ namespace AlbeLix.NFe
             // txtTotalServicos
             this.txtTotalServicos.Location = new Point(190, 306);
             this.txtTotalServicos.Name = "txtTotalServicos";
+            this.txtTotalServicos.BorderStyle = BorderStyle.FixedSingle;
             this.txtTotalServicos.Size = new Size(170, 21);
             this.txtTotalServicos.Text = "0,00";
             this.txtTotalServicos.ReadOnly = true;
@@ -1704,6 +1727,7 @@ namespace AlbeLix.NFe
             // txtTotalNota
             this.txtTotalNota.Location = new Point(372, 306);
             this.txtTotalNota.Name = "txtTotalNota";
+            this.txtTotalNota.BorderStyle = BorderStyle.FixedSingle;
             this.txtTotalNota.Size = new Size(170, 21);
             this.txtTotalNota.Text = "0,00";
             this.txtTotalNota.ReadOnly = true;
@@ -1726,6 +1750,7 @@ namespace AlbeLix.NFe
             // txtFaturaTotalGerar
             this.txtFaturaTotalGerar.Location = new Point(8, 26);
             this.txtFaturaTotalGerar.Name = "txtFaturaTotalGerar";
+            this.txtFaturaTotalGerar.BorderStyle = BorderStyle.FixedSingle;
             this.txtFaturaTotalGerar.Size = new Size(120, 21);
             this.txtFaturaTotalGerar.Text = "0,00";
             this.txtFaturaTotalGerar.ReadOnly = true;
