@@ -315,7 +315,7 @@ namespace AlbeLix.NFe
             cbbItemGrupoImposto.SelectedIndex = 0;
 
             if (_grupoImpostoPrincipalID > 0)
-                cbbItemGrupoImposto.SelectedValue = _grupoImpostoPrincipalID;
+                cbbItemGrupoImposto.SelectedValue = _grupoImpostoPrincipalID.ToString();
 
             // If SelectedValue matched nothing, the text can end up empty, so the selection falls
             // back to the placeholder.
@@ -506,7 +506,7 @@ namespace AlbeLix.NFe
             txtItemUnidadeMedida.Clear();
             // Sets an int 0 against string values, so it may not match the "0" row. The combo can
             // keep its previous selection.
-            cbbItemGrupoImposto.SelectedValue = 0;
+            cbbItemGrupoImposto.SelectedValue = "0";
             txtItemQuantidade.Text = "0,0000";
             txtItemValorUnitario.Text = "0,0000000000";
             txtItemTotal.Text = "0,00";

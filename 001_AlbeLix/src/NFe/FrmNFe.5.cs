@@ -211,7 +211,7 @@ namespace AlbeLix.NFe
         private void CarregarTributacaoEstadoDestinatario(int paramProdutoID)
         {
             // The selection is reset first, so a missing recipient leaves the item tax group at 0.
-            cbbItemGrupoImposto.SelectedValue = 0;
+            cbbItemGrupoImposto.SelectedValue = "0";
 
             if (dtDestinatario.Rows.Count.Equals(0))
             {
@@ -251,12 +251,12 @@ namespace AlbeLix.NFe
             dtGrupoImpostoFiltrado = _objGrupoImpostosControl.PesquisarImpostoNFe(_estadoClienteID, paramProdutoID, _tipoCliente, _tipoConsumidor, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
             if (dtGrupoImpostoFiltrado.Rows.Count > 0)
             {
-                cbbItemGrupoImposto.SelectedValue = Convert.ToInt32(dtGrupoImpostoFiltrado.Rows[0]["Tributo_ID"]);                
+                cbbItemGrupoImposto.SelectedValue = dtGrupoImpostoFiltrado.Rows[0]["Tributo_ID"].ToString();                
             }
             // When the lookup finds no group or selects nothing real, the tax group from the top
             // of the screen is used.
             if (cbbItemGrupoImposto.Text.Equals("SELECIONE"))
-                cbbItemGrupoImposto.SelectedValue = _grupoImpostoPrincipalID;        
+                cbbItemGrupoImposto.SelectedValue = _grupoImpostoPrincipalID.ToString();        
         }
 
         private void cbbFretePorConta_SelectedIndexChanged(object sender, EventArgs e)

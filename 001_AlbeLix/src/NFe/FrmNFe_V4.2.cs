@@ -344,7 +344,7 @@ namespace AlbeLix.NFe
             cbbItemGrupoImposto.SelectedIndex = 0;
             // The main group is preselected when set. If no row matches, Text is empty and the
             // selection falls back to "SELECIONE".
-            if (_grupoImpostoPrincipalID > 0) cbbItemGrupoImposto.SelectedValue = _grupoImpostoPrincipalID;
+            if (_grupoImpostoPrincipalID > 0) cbbItemGrupoImposto.SelectedValue = _grupoImpostoPrincipalID.ToString();
             if (string.IsNullOrEmpty(cbbItemGrupoImposto.Text))  cbbItemGrupoImposto.SelectedIndex = 0;
 
         }
@@ -530,7 +530,7 @@ namespace AlbeLix.NFe
             txtItemNCM.Clear();
             txtItemUnidadeMedida.Clear();
             // Resetting the group selects the "0" row, making the next item start unselected.
-            cbbItemGrupoImposto.SelectedValue = 0;
+            cbbItemGrupoImposto.SelectedValue = "0";
             txtItemQuantidade.Text = "0,0000";
             txtItemValorUnitario.Text  = "0,0000000000";
             txtItemTotal.Text  = "0,00";

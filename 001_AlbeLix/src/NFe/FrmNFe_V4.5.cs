@@ -308,7 +308,7 @@ namespace AlbeLix.NFe
         {
             // The selection is reset first, so an early return or an empty lookup never leaves the
             // previous product's group selected.
-            cbbItemGrupoImposto.SelectedValue = 0;
+            cbbItemGrupoImposto.SelectedValue = "0";
 
             int tipoContribuinte, tpcliente, ufDestino;
             if (dtDestinatario.Rows.Count.Equals(0))
@@ -346,13 +346,13 @@ namespace AlbeLix.NFe
 
             if (dt.Rows.Count > 0)
             {
-                cbbItemGrupoImposto.SelectedValue = Convert.ToInt32(dt.Rows[0]["Tributo_ID"]);
+                cbbItemGrupoImposto.SelectedValue = dt.Rows[0]["Tributo_ID"].ToString();
             }
 
             // When the matched ID is not in the combo, or nothing matched, the combo shows
             // "SELECIONE" and the main tax group is used.
             if (cbbItemGrupoImposto.Text.Equals("SELECIONE"))
-                cbbItemGrupoImposto.SelectedValue = _grupoImpostoPrincipalID;
+                cbbItemGrupoImposto.SelectedValue = _grupoImpostoPrincipalID.ToString();
         }
 
         #endregion
