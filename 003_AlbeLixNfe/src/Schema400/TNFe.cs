@@ -60,7 +60,7 @@ namespace AlbeLix.Nfe.Schema400
     [Serializable, XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public class TNFeInfNFeIdeNFref
     {
-        [XmlElement("refNFe", typeof(string)), XmlElement("refCTe", typeof(string)), XmlChoiceIdentifier("ItemElementName")]
+        [XmlElement("refNFe", typeof(string)), XmlElement("refCTe", typeof(string)), XmlElement("refECF", typeof(string)), XmlChoiceIdentifier("ItemElementName")]
         public object Item;
         [XmlIgnore]
         public ItemChoiceType1 ItemElementName;
