@@ -31,6 +31,7 @@ namespace AlbeLix.Cadastros
             nCliente.ShowInTaskbar = false;
             nCliente.Text = "Novo cliente";
             nCliente.ShowDialog();
+            nCliente.Dispose();
 
             if (nCliente._executouOperacao) CarregarClientes();
             
@@ -138,6 +139,7 @@ namespace AlbeLix.Cadastros
             // The CPF/CNPJ field stays fixed while an existing customer is edited.
             nCliente.txtCPFCNPJ.Enabled = false;
             nCliente.ShowDialog();
+            nCliente.Dispose();
 
             if (nCliente._executouOperacao)
             {

@@ -115,6 +115,7 @@ namespace AlbeLix.Cadastros
             frmEmpresa.ShowInTaskbar = false;
             frmEmpresa.Text = "Nova Empresa";
             frmEmpresa.ShowDialog();
+            frmEmpresa.Dispose();
 
             if (frmEmpresa._executouOperacao)
             {
@@ -133,6 +134,7 @@ namespace AlbeLix.Cadastros
             frmEmpresa._empresaID = Convert.ToInt32(gridEmpresas.Rows[gridEmpresas.CurrentRow.Index].Cells["Codigo"].Value);
             frmEmpresa.txtCNPJ.Enabled = false;
             frmEmpresa.ShowDialog();
+            frmEmpresa.Dispose();
 
             if (frmEmpresa._executouOperacao)
             {

@@ -30,6 +30,7 @@ namespace AlbeLix.Cadastros
             obj.ShowInTaskbar = false;
             obj.Text = "Nova espécie";
             obj.ShowDialog();
+            obj.Dispose();
             // Reloads only when the child dialog reports that it saved something.
             if (obj._executouOperacao)
                 CarregarEspecies();
@@ -66,6 +67,7 @@ namespace AlbeLix.Cadastros
             obj._especieID = Convert.ToInt32(gridEspecies.Rows[gridEspecies.CurrentRow.Index].Cells["EspecieID"].Value);
             obj.Text = "Alterando espécie";
             obj.ShowDialog();
+            obj.Dispose();
             if (obj._executouOperacao)
             {
                 CarregarEspecies();

@@ -29,6 +29,7 @@ namespace AlbeLix.Cadastros
             frmFornecedor.ShowInTaskbar = false;
             frmFornecedor.Text = "Novo fornecedor";
             frmFornecedor.ShowDialog();
+            frmFornecedor.Dispose();
 
             if (frmFornecedor._executouOperacao)
                 CarregarFornecedores();
@@ -94,6 +95,7 @@ namespace AlbeLix.Cadastros
             // The CPF/CNPJ cannot be changed on an existing supplier.
             frmFornecedor.txtCpfCnpj.Enabled = false;
             frmFornecedor.ShowDialog();
+            frmFornecedor.Dispose();
 
             if (frmFornecedor._executouOperacao)
             {

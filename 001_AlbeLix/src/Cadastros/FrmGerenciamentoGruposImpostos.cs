@@ -59,6 +59,7 @@ namespace AlbeLix.Cadastros
             FrmGrupoImposto g = new FrmGrupoImposto(1);
             g.ShowInTaskbar = false;
             g.ShowDialog();
+            g.Dispose();
 
             if (g._executouOperacao)
             {
@@ -76,6 +77,7 @@ namespace AlbeLix.Cadastros
             FrmGrupoImposto g = new FrmGrupoImposto(0);
             g.ShowInTaskbar = false;
             g.ShowDialog();
+            g.Dispose();
 
             if (g._executouOperacao)
             {
@@ -210,6 +212,7 @@ namespace AlbeLix.Cadastros
             g.ShowInTaskbar = false;
             g._grupoImpostoID = Convert.ToInt32(gridResultados.Rows[gridResultados.CurrentRow.Index].Cells["Tributo_ID"].Value.ToString());
             g.ShowDialog();
+            g.Dispose();
             if (g._executouOperacao)
                 CarregarGruposImpostos();
             txtDescricao.Focus();

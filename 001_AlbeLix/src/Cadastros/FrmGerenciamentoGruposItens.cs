@@ -31,6 +31,7 @@ namespace AlbeLix.Cadastros
             grupoNovo.ShowInTaskbar = false;
             grupoNovo.Text = "Novo Grupo";
             grupoNovo.ShowDialog();
+            grupoNovo.Dispose();
 
             // Reloads only when the dialog reports a saved change.
             if (grupoNovo._executouOperacao)
@@ -100,6 +101,7 @@ namespace AlbeLix.Cadastros
             grupoNovo._grupoID = Convert.ToInt32(gridGrupos.Rows[gridGrupos.CurrentRow.Index].Cells["GrupoID"].Value);
             grupoNovo.Text = "Alterando grupo";
             grupoNovo.ShowDialog();
+            grupoNovo.Dispose();
 
             if (grupoNovo._executouOperacao)
             {

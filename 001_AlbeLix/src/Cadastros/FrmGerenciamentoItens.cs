@@ -78,6 +78,7 @@ namespace AlbeLix.Cadastros
             form.ShowInTaskbar = false;
             form.Text = "Novo item";
             form.ShowDialog();
+            form.Dispose();
             // The list reloads only when the item form reports that it completed an operation.
             if (form._executouOperacao)
                 CarregarItens();
@@ -217,6 +218,7 @@ namespace AlbeLix.Cadastros
             // rows.
             form._itemID = Convert.ToInt32(gridItens.Rows[gridItens.CurrentRow.Index].Cells["ItemID"].Value);
             form.ShowDialog();
+            form.Dispose();
             if (form._executouOperacao)
             {
                 CarregarItens();

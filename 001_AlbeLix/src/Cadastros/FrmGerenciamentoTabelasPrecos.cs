@@ -33,6 +33,7 @@ namespace AlbeLix.Cadastros
             t.ShowInTaskbar = false;
             t.Text = "Nova tabela";
             t.ShowDialog();
+            t.Dispose();
 
             // The list reloads only when the dialog reports that it saved something.
             if (t._executouOperacao)
@@ -137,6 +138,7 @@ namespace AlbeLix.Cadastros
             t._tabelaID = Convert.ToInt32(gridTabelas.Rows[gridTabelas.CurrentRow.Index].Cells["TabelaID"].Value);
             t.Text = "Alterando tabela";
             t.ShowDialog();
+            t.Dispose();
 
             if (t._executouOperacao)
             {

@@ -29,6 +29,7 @@ namespace AlbeLix.Cadastros
             frmNovaTransportadora.ShowInTaskbar = false;
             frmNovaTransportadora.Text = "Nova transportadora";
             frmNovaTransportadora.ShowDialog();
+            frmNovaTransportadora.Dispose();
 
             if (frmNovaTransportadora._executouOperacao)
                 CarregarTransportadoras();
@@ -73,6 +74,7 @@ namespace AlbeLix.Cadastros
             // The CPF/CNPJ is locked while editing an existing carrier.
             frmAlterarTransportadora.txtCPFCNPJ.Enabled = false;
             frmAlterarTransportadora.ShowDialog();
+            frmAlterarTransportadora.Dispose();
 
             if (frmAlterarTransportadora._executouOperacao)
             {

@@ -60,6 +60,7 @@ namespace AlbeLix.Cadastros
             _frmUnidadeMedida.ShowInTaskbar = false;
             _frmUnidadeMedida.Text = "Nova unidade de medida";
             _frmUnidadeMedida.ShowDialog();
+            _frmUnidadeMedida.Dispose();
             // The grid is rebuilt only when the dialog reports a completed operation; a cancelled
             // dialog leaves the list as it was.
             if (_frmUnidadeMedida._executouOperacao) CarregarUnidadesMedidas();
@@ -135,6 +136,7 @@ namespace AlbeLix.Cadastros
             _frmUnidadeMedida._unidadeID = Convert.ToInt32(gridUnidades.Rows[gridUnidades.CurrentRow.Index].Cells["UnidadeID"].Value);
             _frmUnidadeMedida.Text = "Alterando unidade de medida";
             _frmUnidadeMedida.ShowDialog();
+            _frmUnidadeMedida.Dispose();
             if (_frmUnidadeMedida._executouOperacao) CarregarUnidadesMedidas();
             txtConteudoBuscar.Focus();
         }

@@ -52,6 +52,7 @@ namespace AlbeLix.Cadastros
             _frmUsuario.ShowInTaskbar = false;
             _frmUsuario.Text = "Novo usuário";
             _frmUsuario.ShowDialog();
+            _frmUsuario.Dispose();
             // The grid is reloaded only when the user dialog reports a confirmed operation.
             if (_frmUsuario._confirmouOperacao) CarregarUsuarios();
             txtConteudoBuscar.Focus();
@@ -145,6 +146,7 @@ namespace AlbeLix.Cadastros
                 _frmUsuario._usuarioID = Convert.ToInt32(gridUsuarios.Rows[gridUsuarios.CurrentRow.Index].Cells["Codigo"].Value);
                 _frmUsuario.Text = "Alterando usuário";
                 _frmUsuario.ShowDialog();
+                _frmUsuario.Dispose();
                 if (_frmUsuario._confirmouOperacao) CarregarUsuarios();
             }
         }
