@@ -126,6 +126,8 @@ namespace AlbeLix.Cadastros
             bs.DataSource = dtOperacoes;
             gridResultados.DataSource = bs;
             lblResultados.Text = gridResultados.Rows.Count + " RESULTADO(S) ENCONTRADO(S)!";
+            // Mono's grid raises no RowsAdded when it binds rows, so the buttons follow the count here too.
+            btnAlterarGrupoImposto.Enabled = btnExcluirGrupoImposto.Enabled = gridResultados.Rows.Count > 0;
         }
 
         #endregion "Eventos Form"

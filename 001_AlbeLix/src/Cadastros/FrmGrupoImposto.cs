@@ -155,7 +155,7 @@ namespace AlbeLix.Cadastros
                 // The stored code must match a value in the list loaded for the regime selected
                 // above.
                 cbbIcmsCstCsosn.SelectedValue = dt.Rows[0]["Tributo_IcmsCst"].ToString();
-                cbbIcmsOrigem.SelectedValue = dt.Rows[0]["Tributo_IcmsOrigem"].ToString();
+                cbbIcmsOrigem.SelectedValue = Convert.ToInt32(dt.Rows[0]["Tributo_IcmsOrigem"]); // OrigemID is an INT column
 
                 txtIcmsPercentualBaseCalculo.Text = Convert.ToDecimal(dt.Rows[0]["Tributo_IcmsPercentualBaseCalculo"]).ToString("N2");
                 txtIcmsPercentual.Text = Convert.ToDecimal(dt.Rows[0]["Tributo_IcmsPercentual"]).ToString("N2");
