@@ -198,6 +198,8 @@ namespace AlbeLix.Tests
                 Ctl<Control>(f, "txtIva").Text = iva;
                 Chamar(f, "btnSalvar_Click");
             }
+            Ctl<Control>(f, "txtNCM").Text = Ncm;          // the save cleared the state: without one it is refused
+            Assert.Equal(new[] { "Por favor selecione o estado!" }, Chamar(f, "btnSalvar_Click"));
             DataTable dt = new itensNcmSubstituicaoTributariaControl().PesquisarResgistro(Ncm, 29);
             Assert.Single(dt.Rows);
             Assert.Equal(45m, Convert.ToDecimal(dt.Rows[0]["STIva"]));

@@ -48,7 +48,8 @@ namespace AlbeLix.Cadastros
         private void LimparCampos()
         {
             txtNCM.Clear();
-            cbbEstado.SelectedIndex = -1;
+            // Under Mono the first -1 on a bound combo lands on its first row; the second one clears it.
+            cbbEstado.SelectedIndex = cbbEstado.SelectedIndex = -1;
             txtAliquotaInterna.Text = "0,0000";
             txtIva.Text = "0,0000";
             txtNCM.Focus();
