@@ -20,6 +20,7 @@ namespace AlbeLix.Tests
     {
         const int Empresa = 9501;
         const string Ncm = "99995001";
+        readonly DataTable empresaAnterior = FrmPrincipal.dtEmpresaLogada;
 
         public CadastrosTests()
         {
@@ -29,7 +30,11 @@ namespace AlbeLix.Tests
             dt.Rows.Add(Empresa, "1 - Simples Nacional", "");
         }
 
-        public void Dispose() { Limpar(); }
+        public void Dispose()
+        {
+            Limpar();
+            FrmPrincipal.dtEmpresaLogada = empresaAnterior;
+        }
 
         static void Limpar()
         {
