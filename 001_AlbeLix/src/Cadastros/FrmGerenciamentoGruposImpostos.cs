@@ -59,6 +59,7 @@ namespace AlbeLix.Cadastros
             FrmGrupoImposto g = new FrmGrupoImposto(1);
             g.ShowInTaskbar = false;
             g.ShowDialog();
+            g.Dispose();
 
             if (g._executouOperacao)
             {
@@ -76,6 +77,7 @@ namespace AlbeLix.Cadastros
             FrmGrupoImposto g = new FrmGrupoImposto(0);
             g.ShowInTaskbar = false;
             g.ShowDialog();
+            g.Dispose();
 
             if (g._executouOperacao)
             {
@@ -124,6 +126,8 @@ namespace AlbeLix.Cadastros
             bs.DataSource = dtOperacoes;
             gridResultados.DataSource = bs;
             lblResultados.Text = gridResultados.Rows.Count + " RESULTADO(S) ENCONTRADO(S)!";
+            // Mono's grid raises no RowsAdded when it binds rows, so the buttons follow the count here too.
+            btnAlterarGrupoImposto.Enabled = btnExcluirGrupoImposto.Enabled = gridResultados.Rows.Count > 0;
         }
 
         #endregion "Eventos Form"
@@ -210,6 +214,7 @@ namespace AlbeLix.Cadastros
             g.ShowInTaskbar = false;
             g._grupoImpostoID = Convert.ToInt32(gridResultados.Rows[gridResultados.CurrentRow.Index].Cells["Tributo_ID"].Value.ToString());
             g.ShowDialog();
+            g.Dispose();
             if (g._executouOperacao)
                 CarregarGruposImpostos();
             txtDescricao.Focus();
