@@ -118,6 +118,8 @@ namespace AlbeLix.NFe
             //verificar a cor na linha
             PintarGrade();
 
+            // Mono's grid raises no RowsAdded for bound rows, so the row count enables the buttons here.
+            gridNFe_RowsAdded(sender, null);
             // Called by hand because PintarGrade has only now filled Situacao. This lets the
             // cancel and CC-e buttons follow the status of the current row.
             gridNFe_SelectionChanged(sender, e);
@@ -311,7 +313,8 @@ namespace AlbeLix.NFe
             // Cancel and CC-e start disabled. Only a row whose Situacao reads "Autorizada" enables
             // them. Consultar keeps the state set from the row count.
             btnCancelarNFe.Enabled = btnEmitirCCe.Enabled = false;
-            if (gridNFe.Rows.Count > 0)
+            // Under Mono the grid raises this while it rebinds, with rows but no current row yet.
+            if (gridNFe.Rows.Count > 0 && gridNFe.CurrentRow != null)
             {
                 // Compares against the text written by PintarGrade. Renaming a status there means
                 // changing this check and the checks in cbbOpcoes_SelectedIndexChanged.
