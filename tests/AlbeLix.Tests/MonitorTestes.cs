@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using AlbeLix.Classes;
 using MelviRo.Classes;
@@ -105,7 +106,7 @@ namespace AlbeLix.Tests
             var timer = new Timer { Interval = 150 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms)
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                     if (form.Name == "FrmVisualizaRelatorios" || form.Name == "FrmEmail" || (fechar != null && fechar(form)))
                     {
                         form.Close();
