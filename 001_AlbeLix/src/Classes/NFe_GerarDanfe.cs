@@ -256,6 +256,7 @@ namespace AlbeLix.Classes
                     if (!paramEnviarEmail)
                     {
                         frm.ShowDialog();
+                        frm.Dispose();
 
                         ExportOptions objExportarOpcoes;
                         DiskFileDestinationOptions objDestinoArquivo = new DiskFileDestinationOptions();
@@ -364,6 +365,7 @@ namespace AlbeLix.Classes
                     frm.crystalReportViewer1.ReportSource = rptCCe;
                     frm.crystalReportViewer1.Zoom(130);
                     frm.ShowDialog();
+                    frm.Dispose();
 
                     // The folder pattern matches the invoice PDFs and is also driven by the global
                     // environment setting, not paramAmbiente. The company CNPJ comes from the

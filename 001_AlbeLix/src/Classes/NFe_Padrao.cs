@@ -67,6 +67,7 @@ namespace AlbeLix.Classes
             frmEmail._fornecedorID = !String.IsNullOrEmpty(dtDadosNFe.Rows[0]["NFeFornecedorID"].ToString()) ? Convert.ToInt32(dtDadosNFe.Rows[0]["NFeFornecedorID"]) : 0;
             frmEmail.Text = "Informe o e-mail para envio do arquivo xml e pdf da NF-e";
             frmEmail.ShowDialog();
+            frmEmail.Dispose();
 
             // Cancelling the address dialog leaves _executouOperacao false, so nothing is built or
             // sent and no record is written.

@@ -134,6 +134,7 @@ namespace AlbeLix.NFe
                 AlbeLix.Cadastros.FrmGerenciamentoClientes frm = new Cadastros.FrmGerenciamentoClientes(true);
                 frm.ShowInTaskbar = false;
                 frm.ShowDialog();
+                frm.Dispose();
                 if (!String.IsNullOrEmpty(frm._clienteNome))
                 {
                     DestinoID = frm._clienteID;
@@ -151,6 +152,7 @@ namespace AlbeLix.NFe
                 AlbeLix.Cadastros.FrmGerenciamentoFornecedores frm = new Cadastros.FrmGerenciamentoFornecedores(true);
                 frm.ShowInTaskbar = false;
                 frm.ShowDialog();
+                frm.Dispose();
                 if (!String.IsNullOrEmpty(frm._fornecedorNome))
                 {
                     DestinoID = frm._fornecedorID;
@@ -201,6 +203,7 @@ namespace AlbeLix.NFe
                                                "Consultar");
             tela.ShowInTaskbar = false;
             tela.ShowDialog();
+            tela.Dispose();
             // Reloads the list so any status change from the query shows.
             btnFiltrar_Click(sender, e);
         }
@@ -214,6 +217,7 @@ namespace AlbeLix.NFe
                 FrmGetMotivo frm = new FrmGetMotivo();
                 frm.ShowInTaskbar = false;
                 frm.ShowDialog();
+                frm.Dispose();
                 if (!String.IsNullOrEmpty(frm._MotivoCancelamento))
                 {
                     // Reasons shorter than 15 characters stop here, before the action form opens.
@@ -228,6 +232,7 @@ namespace AlbeLix.NFe
                     tela.ShowInTaskbar = false;
                     tela._motivoCancelamento = frm._MotivoCancelamento;
                     tela.ShowDialog();
+                    tela.Dispose();
                     // Reloads the list so the new status and colors show after the action.
                     btnFiltrar_Click(sender, e);
                 }
@@ -305,6 +310,7 @@ namespace AlbeLix.NFe
             FrmCartaCorrecaoNFe frm = new FrmCartaCorrecaoNFe(Convert.ToInt32(gridNFe.Rows[gridNFe.CurrentRow.Index].Cells["NFeNumero"].Value));
             frm.ShowInTaskbar = false;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         //evento que verifica a troca de posicao das rows
