@@ -81,11 +81,11 @@ CREATE TABLE IBPT (
   IbptVersao INT NOT NULL,
   IbptNCM VARCHAR(10) NOT NULL,
   IbptTabela INT NULL,
-  IbptAliquotaNacional DECIMAL(7,2) NULL,
-  IbptAliquotaImportada DECIMAL(7,2) NULL,
+  IbptAliquotaNacional VARCHAR(20) NULL,
+  IbptAliquotaImportada VARCHAR(20) NULL,
   IbptDescricao TEXT NULL,
-  IbptAliquotaEstadual DECIMAL(7,2) NULL,
-  IbptAliquotaMunicipal DECIMAL(7,2) NULL,
+  IbptAliquotaEstadual VARCHAR(20) NULL,
+  IbptAliquotaMunicipal VARCHAR(20) NULL,
   KEY ix_ibpt_ncm (IbptNCM)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 

@@ -172,6 +172,13 @@ namespace AlbeLix.Tests
             Assert.Contains("Item alterado com sucesso!", Gravar(f));
             Assert.Single(new itensPrecosVendasControl().PesquisarPrecosPorItem(id, Empresa).Rows);
             Assert.Equal(8m, new itensPrecosVendasControl().PesquisarPrecoVenda(Empresa, id, tabela));
+
+            // Deleted from the management screen, the item takes its prices with it.
+            var g = new FrmGerenciamentoItens(false);
+            Mostrar(g, "gridItens");
+            Chamar(g, "btnExcluirItem_Click");
+            g.Close();
+            Assert.Empty(new itensPrecosVendasControl().PesquisarPrecosPorItem(id, Empresa).Rows);
         }
 
         [Fact]

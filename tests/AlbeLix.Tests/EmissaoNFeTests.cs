@@ -29,6 +29,7 @@ namespace AlbeLix.Tests
             Assert.Equal(protocolo, tag("nProt")[0].InnerText);
             Assert.Equal("100", tag("cStat")[0].InnerText);
             Assert.Equal("NFe" + chave, tag("infNFe")[0].Attributes["Id"].Value);
+            Assert.Equal(versao, xml.DocumentElement.Attributes["versao"].Value);
             Assert.Equal(versao, tag("infNFe")[0].Attributes["versao"].Value);
             Assert.Equal("#NFe" + chave, tag("Reference")[0].Attributes["URI"].Value);
             Assert.NotEmpty(tag("SignatureValue")[0].InnerText);

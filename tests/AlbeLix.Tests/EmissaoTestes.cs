@@ -111,8 +111,9 @@ namespace AlbeLix.Tests
         }
 
         /// <summary>
-        /// Opens the form and fills it as the user does: recipient, CFOP 6102, two items (2 x 100,00 and 3 x 60,00) and
-        /// two instalments (in 4.00 as "14 - Duplicata Mercantil").
+        /// Opens the form and fills it as the user does: recipient, CFOP 6102, two items (2 x 100,00 and 3 x 60,00; a
+        /// third one added by mistake is removed with the remove button) and two instalments (in 4.00 as "14 - Duplicata
+        /// Mercantil").
         /// </summary>
         public Form Preencher(Form form)
         {
@@ -121,7 +122,7 @@ namespace AlbeLix.Tests
             Dialogos.Chamar(form, "CarregarDadosDestinatarios");
             Controle<TextBox>(form, "txtCFOP1").Text = "6102";
             Evento(form, "txtCFOP1_Leave");
-            foreach (var item in new[] { Tuple.Create("1", "2,0000"), Tuple.Create("2", "3,0000") })
+            foreach (var item in new[] { Tuple.Create("1", "2,0000"), Tuple.Create("2", "3,0000"), Tuple.Create("1", "5,0000") })
             {
                 Controle<TextBox>(form, "txtItemCodigoOrCodigoBarras").Text = item.Item1;
                 Evento(form, "txtItemCodigoOrCodigoBarras_Leave");
@@ -129,6 +130,11 @@ namespace AlbeLix.Tests
                 Evento(form, "txtItemQuantidade_Leave");
                 Evento(form, "btnItemAdicionar_Click");
             }
+            var itens = Controle<DataGridView>(form, "gridItens");
+            Xunit.Assert.True(Controle<Button>(form, "btnItemExcluir").Enabled);
+            itens.CurrentCell = itens.Rows[2].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Dialogos.Responder(() => Evento(form, "btnItemExcluir_Click"), DialogResult.Yes);
+            Xunit.Assert.Equal(2, itens.Rows.Count);
             if (form.Controls.Find("cbbFormaPagamento", true).Length > 0)
                 Controle<ComboBox>(form, "cbbFormaPagamento").SelectedItem = "14 - Duplicata Mercantil";
             Controle<NumericUpDown>(form, "nudQuantidadeParcelas").Value = 2;

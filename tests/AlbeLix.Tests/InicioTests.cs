@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using AlbeLix.Cadastros;
 using AlbeLix.Util;
@@ -33,6 +35,7 @@ namespace AlbeLix.Tests
         {
             Executar("AlbeLixConnection", "DELETE FROM Empresas WHERE Codigo = @e");
             Executar("AdminConnectionString", "DELETE FROM Empresas WHERE CNPJ = @c");
+            Executar("AlbeLixConnection", "DELETE FROM IBPT WHERE IbptNCM LIKE CONCAT(@e, '%')");
         }
 
         static void Executar(string conexao, string sql)
@@ -119,6 +122,24 @@ namespace AlbeLix.Tests
             Assert.False(liberada);
             Assert.Contains("bloqueada (Cadastro automático - aguardando liberação)", Assert.Single(mensagens));
             Assert.Equal(vencida, DataGuardada());
+        }
+
+        [Fact]
+        public void Ibpt_ArquivoComAliquotasDecimaisEhImportadoPorInteiro()
+        {
+            string arquivo = Path.Combine(Application.StartupPath, "IBPT.txt");
+            File.WriteAllLines(arquivo, new[] {
+                "INSERT INTO IBPT VALUES (1, '" + Empresa + "0001', 0, '13.45', '15.20', 'TESTE UM', '18.00', '0.00')",
+                "INSERT INTO IBPT VALUES (1, '" + Empresa + "0002', 0, '4.20', '6.75', 'TESTE DOIS', '17.50', '2.05')" });
+            try
+            {
+                // The start's worker as FrmPrincipal runs it (its constructor would open the login).
+                Dialogos.Chamar(FormatterServices.GetUninitializedObject(typeof(FrmPrincipal)), "threadInserirTabelaIBPT_DoWork", null, null);
+            }
+            finally { File.Delete(arquivo); }
+
+            Assert.Equal(13.45m, new ibptControl().PesquisarValoresIBPT(Empresa + "0001").IbptAliquotaNacional);
+            Assert.Equal(2.05m, new ibptControl().PesquisarValoresIBPT(Empresa + "0002").IbptAliquotaMunicipal);
         }
     }
 }

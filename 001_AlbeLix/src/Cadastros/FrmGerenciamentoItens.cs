@@ -247,6 +247,8 @@ namespace AlbeLix.Cadastros
                 itensInfo.ItemEmpresaID = Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]);
                 if (_objItensControl.Excluir(itensInfo))
                 {
+                    // The item's prices go with it, so a later item given this ID starts without them.
+                    new itensPrecosVendasControl().Excluir(new itensPrecosVendasInfo { PrecoItemID = itensInfo.ItemID, PrecoEmpresaID = itensInfo.ItemEmpresaID });
                     CarregarItens();
                 }
                 txtFiltro.Focus();

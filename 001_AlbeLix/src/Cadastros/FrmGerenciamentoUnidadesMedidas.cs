@@ -123,6 +123,8 @@ namespace AlbeLix.Cadastros
                 btnNovaUnidadeMedida_Click(sender, e);
             else if (e.KeyCode == Keys.F3 && btnAlterarUnidadeMedida.Enabled)
                 btnAlterarUnidadeMedida_Click(sender, e);
+            else if (e.KeyCode == Keys.F4 && btnExcluirUnidade.Enabled)
+                btnExcluirUnidade_Click(sender, e);
         }
         /// <summary>
         /// Evento do botão alterar unidade.

@@ -591,6 +591,8 @@ namespace AlbeLix.NFe
             dr["NFeItemValorICMSRemetetente"] = objImpostoCalculado.ValorICMSRemetetente.ToString("N2");
             dtItens.Rows.Add(dr);
             gridItens.DataSource = dtItens;
+            // Mono's grid raises no RowsAdded for bound rows, so the row count enables the remove button here.
+            gridItens_RowsAdded(gridItens, null);
 
             CalcularTotalNFe();
             RateioItem();

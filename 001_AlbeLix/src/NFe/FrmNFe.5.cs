@@ -170,6 +170,8 @@ namespace AlbeLix.NFe
                 dtItens.Rows.Clear();
                 dtItens = _objNFeItensControl.PesquisarItensNFeDataSource(Convert.ToInt32(txtNumeroNFe.Text), _ambienteID, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
                 gridItens.DataSource = dtItens;
+                // Mono's grid raises no RowsAdded for bound rows, so the row count enables the remove button here.
+                gridItens_RowsAdded(gridItens, null);
 
                 CalcularTotalNFe();
                 CarregarFaturas();

@@ -619,6 +619,8 @@ namespace AlbeLix.NFe
             dtItens.Rows.Add(dr);
 
             gridItens.DataSource = dtItens;
+            // Mono's grid raises no RowsAdded for bound rows, so the row count enables the remove button here.
+            gridItens_RowsAdded(gridItens, null);
 
             CalcularTotalNFe();
             RateioItem();

@@ -254,6 +254,8 @@ namespace AlbeLix.NFe
                 // shows the stored items of this number, environment and company.
                 dtItens = _objNFeItensControl.PesquisarItensNFeDataSource(Convert.ToInt32(txtNumeroNFe.Text), _ambienteID, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
                 gridItens.DataSource = dtItens;
+                // Mono's grid raises no RowsAdded for bound rows, so the row count enables the remove button here.
+                gridItens_RowsAdded(gridItens, null);
 
                 // Totals and instalments are rebuilt only after the items are bound, because they
                 // are derived from the grid.

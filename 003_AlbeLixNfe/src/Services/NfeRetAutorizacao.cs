@@ -270,7 +270,7 @@ namespace AlbeLix.Nfe.Services
                             nfeXml.Load(arquivoNfe);
                             Schema400.TNFe nfe = (Schema400.TNFe)Util.Serializacao.deserializar(nfeXml.DocumentElement, typeof(Schema400.TNFe));
                             Schema400.TNfeProc nfeProc = new Schema400.TNfeProc();
-                            nfeProc.versao = "3.10";
+                            nfeProc.versao = "4.00";
                             nfeProc.NFe = nfe;
                             nfeProc.protNFe = prot;
                             XmlNode nfeProcXml = Util.Serializacao.serializar(nfeProc);
