@@ -48,6 +48,9 @@ namespace AlbeLix.Tests
             Assert.Contains("Autorizado o uso da NF-e", mensagens);
             XmlDocument xml = Autorizada(NumeroEmitido(), "4.00");
             Assert.Equal(new[] { "14", "14" }, xml.GetElementsByTagName("tPag").Cast<XmlNode>().Select(n => n.InnerText));
+            string infCpl = xml.GetElementsByTagName("infCpl")[0].InnerText;
+            Assert.Contains("Trib aprox R$:", infCpl);
+            Assert.DoesNotContain("Redespacho", infCpl);
         }
 
         [Fact]

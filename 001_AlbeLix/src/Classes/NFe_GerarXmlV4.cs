@@ -1271,7 +1271,7 @@ namespace AlbeLix.Classes
             if (!(string.IsNullOrEmpty(dt.Rows[0]["NFeInformacoesAdicionais"].ToString()) && string.IsNullOrEmpty(dt.Rows[0]["NFeMensagemFixa"].ToString())) || !string.IsNullOrEmpty(dt.Rows[0]["NFeMensagemIBPT"].ToString()))
             {
                 XmlNFe.infNFe.infAdic = new AlbeLix.Nfe.Schema400.TNFeInfNFeInfAdic();
-                if (!string.IsNullOrEmpty(dt.Rows[0]["NFeRedespachoID"].ToString()))
+                if (!string.IsNullOrEmpty(dt.Rows[0]["NFeRedespachoID"].ToString()) && Convert.ToInt32(dt.Rows[0]["NFeRedespachoID"]) > 0)
                 {
                     // The redirect note is appended to the in-memory row only; nothing here saves
                     // it back.

@@ -259,9 +259,9 @@ namespace AlbeLix.NFe
                     _objNFe.NFeMensagemIBPT = _dadosRedespacho;
                 }
 
-                // The tax-approximation text is appended only when the message is already
-                // non-empty. With no redispatch data, no IBPT line is added.
-                _objNFe.NFeMensagemIBPT += (!string.IsNullOrEmpty(_objNFe.NFeMensagemIBPT) ? " | Trib aprox R$:" + txtIBPTTotalFederal.Text + " Federal, " + txtIBPTTotalEstadual.Text + " Estadual e " + txtIBPTTotalMunicipal.Text + " Municipal | Fonte: IBPT; " : string.Empty);
+                // The tax-approximation text is always appended, after " | " when redispatch
+                // text is already there.
+                _objNFe.NFeMensagemIBPT += (!string.IsNullOrEmpty(_objNFe.NFeMensagemIBPT) ? " | " : string.Empty) + "Trib aprox R$:" + txtIBPTTotalFederal.Text + " Federal, " + txtIBPTTotalEstadual.Text + " Estadual e " + txtIBPTTotalMunicipal.Text + " Municipal | Fonte: IBPT; ";
 
                 // The access key is built from the number, series, emission date and emission
                 // form. It must come after CarregarUltimoNumero, or a new invoice gets a key for
