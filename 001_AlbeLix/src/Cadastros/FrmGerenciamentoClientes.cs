@@ -58,6 +58,11 @@ namespace AlbeLix.Cadastros
 
         private void threadCarregarClientes_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show("Erro ao carregar os clientes: " + e.Error.Message, "Erro do sistema", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // A new BindingSource is bound on every load, so any filter set on the previous one
             // does not carry over.
             bs = new BindingSource();
