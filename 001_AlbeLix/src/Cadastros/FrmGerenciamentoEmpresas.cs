@@ -45,6 +45,11 @@ namespace AlbeLix.Cadastros
 
         private void threadBusca_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show("Erro ao carregar as empresas: " + e.Error.Message, "Erro do sistema", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // A new BindingSource starts with no filter, whatever the search box holds.
             bs = new BindingSource();
             bs.DataSource = dtEmpresas;
@@ -165,7 +170,7 @@ namespace AlbeLix.Cadastros
             // Apostrophes are doubled to stay inside the filter literal. The catch covers bs being
             // null before the first load ends, and patterns the LIKE operator rejects, such as a
             // '*' or '%' in mid-text; the previous filter then stays.
-            try { bs.Filter = string.Format("RazaoSocial LIKE '%{0}%' OR NomeFantasia LIKE '%{0}%' OR CNPJ LIKE '%{0}%'", txtConteudoBuscar.Text.Replace("'", "''")); }
+            try { bs.Filter = string.Format("RazaoSocial LIKE '%{0}%' OR NomeFantasia LIKE '%{0}%' OR CNPJ LIKE '%{0}%'", txtConteudoBuscar.Text.Replace("'", "''")); btnAlterarEmpresa.Enabled = gridEmpresas.Rows.Count > 0; }
             catch (Exception) { }
         }
 
