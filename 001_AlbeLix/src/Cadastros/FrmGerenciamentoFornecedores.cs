@@ -55,6 +55,12 @@ namespace AlbeLix.Cadastros
 
         private void threadCarregarFornecedores_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show("Erro ao carregar os fornecedores: " + e.Error.Message, "Aviso do sistema", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             // Each load makes a new BindingSource with no filter, so text already in txtFiltro
             // stops filtering until it changes again.
             bs = new BindingSource();
@@ -114,6 +120,7 @@ namespace AlbeLix.Cadastros
                 // expression is rejected, and also covers typing before the first load, while bs
                 // is still null.
                 bs.Filter = string.Format("FornecedorNomeRazaoSocial LIKE '%{0}%' OR FornecedorFantasiaApelido LIKE '%{0}%' OR FornecedorCPFCNPJ LIKE '%{0}%' OR Cidade LIKE '%{0}%'", txtFiltro.Text.Replace("'", "''"));
+                btnAlterarFornecedor.Enabled = btnExcluirFornecedor.Enabled = (gridFornecedores.Rows.Count > 0);
             }
             catch (Exception)
             {
