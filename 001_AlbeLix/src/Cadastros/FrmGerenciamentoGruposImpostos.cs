@@ -123,6 +123,11 @@ namespace AlbeLix.Cadastros
         private void threadOperacoes_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // This runs back on the UI thread, so the grid and label can be updated here.
+            if (e.Error != null)
+            {
+                MessageBox.Show("Erro ao pesquisar grupos de impostos: " + e.Error.Message, "Informação do sistema", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             bs.DataSource = dtOperacoes;
             gridResultados.DataSource = bs;
             lblResultados.Text = gridResultados.Rows.Count + " RESULTADO(S) ENCONTRADO(S)!";
