@@ -96,6 +96,7 @@ namespace AlbeLix.Cadastros
 
         private void btnAlterarGrupo_Click(object sender, EventArgs e)
         {
+            if (gridGrupos.CurrentRow == null) return;
             var grupoNovo = new FrmGrupoItem();
             grupoNovo.ShowInTaskbar = false;
             grupoNovo._grupoID = Convert.ToInt32(gridGrupos.Rows[gridGrupos.CurrentRow.Index].Cells["GrupoID"].Value);
@@ -145,6 +146,7 @@ namespace AlbeLix.Cadastros
 
         private void btnExcluirGrupo_Click(object sender, EventArgs e)
         {
+            if (gridGrupos.CurrentRow == null) return;
             if (MessageBox.Show("Deseja realmente excluir o grupo '" + gridGrupos.Rows[gridGrupos.CurrentRow.Index].Cells["GrupoDescricao"].Value.ToString() + "' selecionado?",
                                 "Pergunta do sistema",
                                 MessageBoxButtons.YesNo,
