@@ -131,6 +131,11 @@ namespace AlbeLix.Cadastros
 
         private void thredCarregarDados_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show("Erro ao carregar os itens: " + e.Error.Message, "Erro do sistema", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // Each load builds a new BindingSource, so a filter already typed is not carried over;
             // it applies again only on the next text change.
             bs = new BindingSource();
@@ -211,11 +216,12 @@ namespace AlbeLix.Cadastros
         /// </summary>
         private void btnAlterarItem_Click(object sender, EventArgs e)
         {
+            if (gridItens.CurrentRow == null)
+                return;
             FrmItem form = new FrmItem();
             form.ShowInTaskbar = false;
             form.Text = "Alterando item";
-            // CurrentRow is used without a check; the button is enabled only when the grid has
-            // rows.
+            // CurrentRow can be null when the filter leaves no rows, so it is checked above.
             form._itemID = Convert.ToInt32(gridItens.Rows[gridItens.CurrentRow.Index].Cells["ItemID"].Value);
             form.ShowDialog();
             form.Dispose();
@@ -231,6 +237,8 @@ namespace AlbeLix.Cadastros
         /// </summary>
         private void btnExcluirItem_Click(object sender, EventArgs e)
         {
+            if (gridItens.CurrentRow == null)
+                return;
             // The invoiced check runs before the confirmation, so an invoiced item is refused
             // without asking.
             int itensFaturados = _objItensControl.PesquisarItemFaturado(Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]), Convert.ToInt32(gridItens.Rows[gridItens.CurrentRow.Index].Cells["ItemID"].Value));
