@@ -115,6 +115,7 @@ namespace AlbeLix.Cadastros
                 // Typed quotes are doubled so the text stays inside the filter's string literal.
                 // Any error while setting the filter is ignored, so typing never stops the screen.
                 bs.Filter = string.Format("TabelaDescricao LIKE '%{0}%'", txtConteudoBuscar.Text.Replace("'", "''"));
+                btnAlterarTabela.Enabled = btnExcluirTabela.Enabled = gridTabelas.Rows.Count > 0;
             }
             catch (Exception)
             {
