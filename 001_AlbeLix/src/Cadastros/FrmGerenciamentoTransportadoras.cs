@@ -111,6 +111,8 @@ namespace AlbeLix.Cadastros
                 string.Format(
                         "TransportadoraNomeRazaoSocial LIKE '%{0}%' OR TransportadoraNomeFantasiaApelido LIKE '%{0}%' OR TransportadoraCPFCNPJ LIKE '%{0}%' OR Cidade LIKE '%{0}%'",
                         EscaparFiltro(txtFiltro.Text));
+
+                btnAlterarTransportadora.Enabled = btnExcluirTransportadora.Enabled = gridTransportadoras.Rows.Count > 0;
             }
             catch (Exception) { }
         }
