@@ -174,6 +174,7 @@ namespace AlbeLix.Cadastros
                 // Single quotes are doubled so a typed quote stays inside the filter's string
                 // literal, e.g. d'agua becomes 'd''agua'.
                 bs.Filter = string.Format("UnidadeDescricao LIKE '%{0}%'", txtConteudoBuscar.Text.Replace("'", "''"));
+                btnAlterarUnidadeMedida.Enabled = btnExcluirUnidade.Enabled = (gridUnidades.Rows.Count > 0);
             }
             catch (Exception)
             {
