@@ -132,6 +132,7 @@ namespace AlbeLix.Cadastros
         /// </summary>
         private void btnAlterarUsuario_Click(object sender, EventArgs e)
         {
+            if (gridUsuarios.CurrentRow == null) return;
             // Code 1 is the built-in default user. It is refused here before any editor opens, and
             // F3 and double-click both pass through this check.
             if (Convert.ToInt32(gridUsuarios.Rows[gridUsuarios.CurrentRow.Index].Cells["Codigo"].Value).Equals(1))
