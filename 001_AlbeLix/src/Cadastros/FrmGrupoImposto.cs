@@ -304,7 +304,11 @@ namespace AlbeLix.Cadastros
             if (e.KeyCode == Keys.Escape)
                 this.Close();
             else if (e.KeyCode == Keys.F7)
+            {
+                if (txtCodigoCFOP.Focused)
+                    txtCodigoCFOP_Leave(sender, e);
                 btnConfirmar_Click(sender, e);
+            }
         }
 
         /// <summary>
