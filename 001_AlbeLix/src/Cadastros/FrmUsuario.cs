@@ -62,6 +62,11 @@ namespace AlbeLix.Cadastros
                 MessageBox.Show("Por favor confirme a senha!", "Informação do sistema", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.txtSenhaConfirmar.Focus();
             }
+            else if (!this.txtSenha.Text.Equals(this.txtSenhaConfirmar.Text))
+            {
+                MessageBox.Show("As senhas informadas não conferem!", "Informação do sistema", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.txtSenhaConfirmar.Focus();
+            }
             else
             {
                 if (this._usuarioID.Equals(0))
