@@ -1,6 +1,6 @@
 // Stand-in for the report engine's report document: only the members AlbeLix calls. It keeps the data
-// given to the report and to each of its named subreports, and exports them as a plain PDF that lists
-// every row (one page or more per report and per subreport).
+// and parameter values given to the report and the data of each of its named subreports, and exports them
+// as a plain PDF that lists the parameters and every row (one page or more per report and per subreport).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -18,6 +18,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         private readonly string _titulo;
         private readonly List<ReportDocument> _subreports = new List<ReportDocument>();
         private DataTable _dados;
+        private readonly List<string> _parametros = new List<string>();
 
         /// <summary>
         /// A typed report gives its title and the names of its subreports.
@@ -34,6 +35,12 @@ namespace CrystalDecisions.CrystalReports.Engine
         public void SetDataSource(DataTable dataSource)
         {
             _dados = dataSource;
+        }
+
+        public void SetParameterValue(string name, object val)
+        {
+            _parametros.RemoveAll(p => p.StartsWith(name + ": "));
+            _parametros.Add(name + ": " + Convert.ToString(val));
         }
 
         public ReportDocument OpenSubreport(string subreportName)
@@ -78,7 +85,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 
         private void AdicionarPaginas(List<List<string>> paginas)
         {
-            List<string> linhas = new List<string>();
+            List<string> linhas = new List<string>(_parametros);
             if (_dados == null || _dados.Rows.Count == 0)
                 linhas.Add("(sem registros)");
             else

@@ -207,9 +207,8 @@ namespace AlbeLix.Classes
 
                 // Setando parâmetros
                 ParameterFields textosLivres = new ParameterFields();
-                // These parameters are supplied through the viewer's ParameterFieldInfo. The
-                // direct Export calls go through the ReportDocument, which does not receive them
-                // from the viewer.
+                // These parameters are supplied through the viewer's ParameterFieldInfo and are
+                // also set on the ReportDocument, which the direct Export calls go through.
                 ParameterField fieldFormaPagamento = new ParameterField();
                 ParameterField fieldSituacao = new ParameterField();
                 ParameterDiscreteValue disctFormaPagamento = new ParameterDiscreteValue();
@@ -235,6 +234,9 @@ namespace AlbeLix.Classes
 
                     CrystalDecisions.CrystalReports.Engine.ReportDocument subReport2 = rptdanfenfe.OpenSubreport("SubDuplicataDanfe.rpt");
                     subReport2.SetDataSource(dtDuplicata);
+
+                    rptdanfenfe.SetParameterValue("FormaPagamento", disctFormaPagamento.Value);
+                    rptdanfenfe.SetParameterValue("Situacao", disctSituacao.Value);
 
                     frm.crystalReportViewer1.ReportSource = rptdanfenfe;
                     frm.crystalReportViewer1.ParameterFieldInfo = textosLivres;
