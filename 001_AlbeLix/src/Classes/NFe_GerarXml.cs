@@ -980,9 +980,10 @@ namespace AlbeLix.Classes
                     if (!string.IsNullOrEmpty(dtNfe.Rows[0]["TransportadoraCPFCNPJ"].ToString()))
                     {
                         // As for the recipient, 14 characters means a formatted CPF; otherwise the
-                        // value is taken as a CNPJ. Only the element name is set here, not the
-                        // document number itself.
+                        // value is taken as a CNPJ. The element name and the document number are
+                        // both set here.
                         nfe.infNFe.transp.transporta.ItemElementName = (dtNfe.Rows[0]["TransportadoraCPFCNPJ"].ToString().Length.Equals(14)) ? ItemChoiceType6.CPF : ItemChoiceType6.CNPJ;
+                        nfe.infNFe.transp.transporta.Item = dtNfe.Rows[0]["TransportadoraCPFCNPJ"].ToString().Replace(".", "").Replace("/", "").Replace("-", "");
                     }
 
                     nfe.infNFe.transp.transporta.xNome = dtNfe.Rows[0]["TransportadoraNomeRazaoSocial"].ToString().Trim();
