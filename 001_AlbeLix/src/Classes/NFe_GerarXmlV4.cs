@@ -1121,8 +1121,9 @@ namespace AlbeLix.Classes
                     if (!string.IsNullOrEmpty(dt.Rows[0]["TransportadoraCPFCNPJ"].ToString()))
                     {
                         // The same masked-length rule applies: 14 characters is CPF, anything else
-                        // CNPJ. The document number itself is not assigned to the carrier.
+                        // CNPJ. The document number is sent without its mask.
                         XmlNFe.infNFe.transp.transporta.ItemElementName = dt.Rows[0]["TransportadoraCPFCNPJ"].ToString().Length.Equals(14) ? AlbeLix.Nfe.Schema400.ItemChoiceType6.CPF : AlbeLix.Nfe.Schema400.ItemChoiceType6.CNPJ;
+                        XmlNFe.infNFe.transp.transporta.Item = dt.Rows[0]["TransportadoraCPFCNPJ"].ToString().Replace(".", "").Replace("/", "").Replace("-", "");
                     }
 
                     XmlNFe.infNFe.transp.transporta.xNome = dt.Rows[0]["TransportadoraNomeRazaoSocial"].ToString().Trim();

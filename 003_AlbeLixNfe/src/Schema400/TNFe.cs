@@ -571,6 +571,8 @@ namespace AlbeLix.Nfe.Schema400
     [Serializable, XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public class TNFeInfNFeTranspTransporta
     {
+        [XmlElement("CNPJ", typeof(string)), XmlElement("CPF", typeof(string)), XmlChoiceIdentifier("ItemElementName")]
+        public string Item;
         [XmlIgnore]
         public ItemChoiceType6 ItemElementName;
         public string xNome;
