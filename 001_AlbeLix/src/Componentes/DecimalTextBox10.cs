@@ -46,12 +46,13 @@ namespace AlbeLix.Componentes
 
         protected override void OnLeave(EventArgs e)
         {
-            if (!String.IsNullOrEmpty(this.Text))
+            Decimal valor;
+            if (!String.IsNullOrEmpty(this.Text) && Decimal.TryParse(this.Text, out valor))
             {
                 // Parses with the current culture, so the comma is read as the decimal separator
                 // only where the culture uses one. Under such a culture, "1234,5" becomes
                 // "1.234,5000000000".
-                ValorDecimal = Convert.ToDecimal(this.Text);
+                ValorDecimal = valor;
                 this.Text = ValorDecimal.ToString("N10");
             }
             else
