@@ -48,8 +48,17 @@ namespace AlbeLix.Componentes
             {
                 // Parses with the current culture. "N3" then rounds to three places and adds group
                 // separators; under a comma-decimal culture, "1234,5678" becomes "1.234,568".
-                ValorDecimal = Convert.ToDecimal(this.Text);
-                this.Text = ValorDecimal.ToString("N3");
+                Decimal valor;
+                if (Decimal.TryParse(this.Text, out valor))
+                {
+                    ValorDecimal = valor;
+                    this.Text = ValorDecimal.ToString("N3");
+                }
+                else
+                {
+                    ValorDecimal = Decimal.Zero;
+                    this.Text = "0,000";
+                }
             }
             else
                 this.Text = "0,000";
