@@ -48,8 +48,17 @@ namespace AlbeLix.Componentes
             {
                 // Current-culture parse. "N4" then rounds to four places with group separators;
                 // under a comma-decimal culture, "12,34567" becomes "12,3457".
-                ValorDecimal = Convert.ToDecimal(this.Text);
-                this.Text = ValorDecimal.ToString("N4");
+                Decimal valor;
+                if (Decimal.TryParse(this.Text, out valor))
+                {
+                    ValorDecimal = valor;
+                    this.Text = ValorDecimal.ToString("N4");
+                }
+                else
+                {
+                    ValorDecimal = Decimal.Zero;
+                    this.Text = "0,0000";
+                }
             }
             else
                 this.Text = "0,0000";
