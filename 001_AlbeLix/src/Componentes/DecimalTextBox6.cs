@@ -48,7 +48,9 @@ namespace AlbeLix.Componentes
             {
                 // Current-culture parse. "N6" then rounds to six places with group separators;
                 // under a comma-decimal culture, "0,1234567" becomes "0,123457".
-                ValorDecimal = Convert.ToDecimal(this.Text);
+                decimal valor;
+                Decimal.TryParse(this.Text, out valor);
+                ValorDecimal = valor;
                 this.Text = ValorDecimal.ToString("N6");
             }
             else
