@@ -313,18 +313,18 @@ namespace AlbeLix.Movimentacao
             if (gridImpostos.Rows.Count > 0)
             {
                 // The Check_ column of the loaded table may be read-only, so it is unlocked before
-                // writing. The grid row index is used as the table row index, which holds only
-                // while the grid shows the table in its own order.
+                // writing. The table row is taken from the grid row's bound item, so it holds in
+                // any sort order.
                 dtTributacoes.Columns["Check_"].ReadOnly = false;
                 if (e.ColumnIndex == gridImpostos.Columns["Check_"].Index)
                 {
                     if (Convert.ToBoolean(gridImpostos.Rows[gridImpostos.CurrentRow.Index].Cells["Check_"].Value))
                     {
-                        dtTributacoes.Rows[gridImpostos.CurrentRow.Index]["Check_"] = false;
+                        ((DataRowView)gridImpostos.CurrentRow.DataBoundItem).Row["Check_"] = false;
                     }
                     else
                     {
-                        dtTributacoes.Rows[gridImpostos.CurrentRow.Index]["Check_"] = true;
+                        ((DataRowView)gridImpostos.CurrentRow.DataBoundItem).Row["Check_"] = true;
                     }
                 }
             }
