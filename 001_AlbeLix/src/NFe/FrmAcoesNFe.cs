@@ -208,12 +208,14 @@ namespace AlbeLix.NFe
 
         private void CancelarNFe()
         {
+            string chaveAcesso = lblChaveAcesso.Text;
+
             BackgroundWorker bgw = new BackgroundWorker();
 
             bgw.DoWork += (s, args) =>
             {
                 NfeService service = new NfeService();
-                args.Result = service.cancelar(lblChaveAcesso.Text,
+                args.Result = service.cancelar(chaveAcesso,
                     dtNFe.Rows[0]["NFeProtolocoAutorizacao"].ToString(), DateTime.Now, _motivoCancelamento);
             };
 
@@ -250,6 +252,8 @@ namespace AlbeLix.NFe
 
         private void CancelarNFeV4()
         {
+            string chaveAcesso = lblChaveAcesso.Text;
+
             BackgroundWorker bgw = new BackgroundWorker();
 
             bgw.DoWork += (s, args) =>
@@ -257,7 +261,7 @@ namespace AlbeLix.NFe
                 NfeService service = new NfeService();
                 // The cancellation sends the authorization protocol stored on the row, with the
                 // local clock as the event time.
-                args.Result = service.cancelarV4(lblChaveAcesso.Text,
+                args.Result = service.cancelarV4(chaveAcesso,
                     dtNFe.Rows[0]["NFeProtolocoAutorizacao"].ToString(), DateTime.Now, _motivoCancelamento);
             };
 
