@@ -65,7 +65,7 @@ namespace AlbeLix.NFe
             }
 
             //Busca item por
-            _buscaItemPor = !string.IsNullOrEmpty(FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoBuscaItemPor"].ToString()) ? Convert.ToInt32(FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoBuscaItemPor"]) : 0;
+            _buscaItemPor = FrmPrincipal.dtConfiguracao.Rows.Count > 0 && !string.IsNullOrEmpty(FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoBuscaItemPor"].ToString()) ? Convert.ToInt32(FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoBuscaItemPor"]) : 0;
             if (_buscaItemPor == 0)
                 lblBusca.Text = "Código interno";
             else if (_buscaItemPor == 1)
@@ -516,9 +516,9 @@ namespace AlbeLix.NFe
         {
             if (MessageBox.Show("Deseja realmente remover o item selecionado?", "Informação do sistema", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                // Maps the grid position straight to a table row. This holds only while the grid
-                // is unsorted and bound directly to dtItens.
-                dtItens.Rows.Remove(dtItens.Rows[gridItens.CurrentRow.Index]);
+                // Takes the table row bound to the current grid row, so the grid's sort order
+                // does not matter.
+                dtItens.Rows.Remove(((DataRowView)gridItens.CurrentRow.DataBoundItem).Row);
                 gridItens.DataSource = dtItens;
 
                 CalcularTotalNFe();
