@@ -479,12 +479,13 @@ namespace AlbeLix.NFe
                         // The group ID column is opened for writing before the chosen group is
                         // stored.
                         dtItens.Columns["NFeItemGrupoImpostoID"].ReadOnly = false;
-                        // The grid's current row index is used as the table index, which holds
-                        // only while the grid shows dtItens unsorted and unfiltered.
-                        dtItens.Rows[gridItens.CurrentRow.Index]["NFeItemGrupoImpostoID"] = objGrupoImpostos._grupoImpostoID;
-                        dtItens.Rows[gridItens.CurrentRow.Index]["NFeItemGrupoImpostoDescricao"] = objGrupoImpostos._grupoImpostoDescricao;
+                        // The grid's current row is mapped to its bound table row, so sorting the
+                        // grid does not change which item is updated.
+                        DataRow rowItem = ((DataRowView)gridItens.CurrentRow.DataBoundItem).Row;
+                        rowItem["NFeItemGrupoImpostoID"] = objGrupoImpostos._grupoImpostoID;
+                        rowItem["NFeItemGrupoImpostoDescricao"] = objGrupoImpostos._grupoImpostoDescricao;
 
-                        RecalcularImposto(gridItens.Rows[gridItens.CurrentRow.Index].Index);
+                        RecalcularImposto(dtItens.Rows.IndexOf(rowItem));
                     }
                 }
             }
