@@ -178,7 +178,7 @@ namespace AlbeLix.NFe
 
                 // Authorisation is checked before voiding, so an invoice with both protocols shows
                 // only the authorisation. In either case saving and deleting are disabled. These
-                // buttons are not re-enabled here when neither protocol is present.
+                // buttons are enabled again when neither protocol is present.
                 if (!string.IsNullOrEmpty(_dtNFe.Rows[0]["NFeProtolocoAutorizacao"].ToString()))
                 {
                     MessageBox.Show("NF-e já autorizada, segue abaixo o protocolo e a data de autorização!\n\nProtocolo: " + _dtNFe.Rows[0]["NFeProtolocoAutorizacao"].ToString() + "\nData e Hora: " + Convert.ToDateTime(_dtNFe.Rows[0]["NFeDataHoraAutorizacao"]), "Informação do sistema", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -188,6 +188,10 @@ namespace AlbeLix.NFe
                 {
                     MessageBox.Show("NF-e está inutilizada, segue abaixo o protocolo e a data de inutilização!\n\nProtocolo: " + _dtNFe.Rows[0]["NFeProtocoloInutilizacao"].ToString() + "\nData e Hora: " + Convert.ToDateTime(_dtNFe.Rows[0]["NFeDataHoraInutilizacao"]), "Informação do sistema", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     btnSalvarNFe.Enabled = btnExcluirNFe.Enabled = false;
+                }
+                else
+                {
+                    btnSalvarNFe.Enabled = btnExcluirNFe.Enabled = true;
                 }
                 dtpDataEmissao.Focus();               
             }
@@ -240,7 +244,7 @@ namespace AlbeLix.NFe
             }
             else
             {
-                _estadoClienteID = Convert.ToInt32(dtDestinatario.Rows[0]["FornecedorCidadeID"]);
+                _estadoClienteID = Convert.ToInt32(dtDestinatario.Rows[0]["FornecedorCidadeID"].ToString().Substring(0, 2));
 
                 if (dtDestinatario.Rows[0]["FornecedorCPFCNPJ"].ToString().Length.Equals(18))
                     _tipoCliente = 2;
