@@ -64,7 +64,7 @@ namespace AlbeLix.NFe
 
             // A blank search setting means 0, internal code. Values 0, 1 and 2 choose the label
             // text, and any other value leaves the label unchanged.
-            _buscaItemPor = !string.IsNullOrEmpty(FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoBuscaItemPor"].ToString()) ? Convert.ToInt32(FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoBuscaItemPor"]) : 0;
+            _buscaItemPor = FrmPrincipal.dtConfiguracao.Rows.Count > 0 && !string.IsNullOrEmpty(FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoBuscaItemPor"].ToString()) ? Convert.ToInt32(FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoBuscaItemPor"]) : 0;
             if (_buscaItemPor == 0) lblBusca.Text = "Código interno";
             else if (_buscaItemPor == 1) lblBusca.Text = "Código de barras";
             else if (_buscaItemPor == 2) lblBusca.Text = "Código do fornecedor";
@@ -368,9 +368,9 @@ namespace AlbeLix.NFe
                     // default texts.
                     txtItemQuantidade.Text = "1,0000";
                     BuscaPrecoItem();
-                    // The typed code text is converted to an integer here, whichever search mode
-                    // was used to find the item.
-                    CarregarTributacaoEstadoDestinatario(Convert.ToInt32(txtItemCodigoOrCodigoBarras.Text));
+                    // The found item's ID is passed here, whichever search mode was used to find
+                    // the item.
+                    CarregarTributacaoEstadoDestinatario(Convert.ToInt32(dtItemAdicionar.Rows[0]["ItemID"]));
 
                     // Focus goes to the tax group when none is preselected, otherwise straight to
                     // the quantity.
@@ -540,9 +540,9 @@ namespace AlbeLix.NFe
         {
             if (MessageBox.Show("Deseja realmente remover o item selecionado?", "Informação do sistema", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                // The grid row index is used as the table row index. This maps correctly while the
-                // grid shows dtItens in its own order.
-                dtItens.Rows.Remove(dtItens.Rows[gridItens.CurrentRow.Index]);
+                // The table row bound to the current grid row is removed, whatever order the grid
+                // shows dtItens in.
+                dtItens.Rows.Remove(((DataRowView)gridItens.CurrentRow.DataBoundItem).Row);
                 gridItens.DataSource = dtItens;
 
                 // Note totals are recomputed before the per-item apportioning, both after a
