@@ -504,14 +504,15 @@ namespace AlbeLix.NFe
                         // stored on the row.
                         this.dtItens.Columns["NFeItemGrupoImpostoID"].ReadOnly = false;
 
-                        // The grid's current row index is used directly as the dtItens row index,
-                        // so this relies on grid row i being table row i.
-                        this.dtItens.Rows[this.gridItens.CurrentRow.Index]["NFeItemGrupoImpostoID"] = grupoImposto._grupoImpostoID;
-                        this.dtItens.Rows[this.gridItens.CurrentRow.Index]["NFeItemGrupoImpostoDescricao"] = grupoImposto._grupoImpostoDescricao;
+                        // The dtItens row index is taken from the row bound to the grid's current
+                        // row, so it stays right when the grid is sorted.
+                        int indiceDT = this.dtItens.Rows.IndexOf(((DataRowView)this.gridItens.CurrentRow.DataBoundItem).Row);
+                        this.dtItens.Rows[indiceDT]["NFeItemGrupoImpostoID"] = grupoImposto._grupoImpostoID;
+                        this.dtItens.Rows[indiceDT]["NFeItemGrupoImpostoDescricao"] = grupoImposto._grupoImpostoDescricao;
 
                         // Only the changed row is recalculated, and that call also refreshes the
                         // totals and the shared charges.
-                        this.RecalcularImposto(this.gridItens.Rows[this.gridItens.CurrentRow.Index].Index);
+                        this.RecalcularImposto(indiceDT);
                     }
                 }
             }
