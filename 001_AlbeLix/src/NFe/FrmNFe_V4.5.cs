@@ -275,6 +275,10 @@ namespace AlbeLix.NFe
                     MessageBox.Show("NF-e está inutilizada, segue abaixo o protocolo e a data de inutilização!\n\nProtocolo: " + dt.Rows[0]["NFeProtocoloInutilizacao"].ToString() + "\nData e Hora: " + Convert.ToDateTime(dt.Rows[0]["NFeDataHoraInutilizacao"]), "Informação do sistema", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     btnExcluirNFe.Enabled = btnSalvarNFe.Enabled = false;
                 }
+                else
+                {
+                    btnExcluirNFe.Enabled = btnSalvarNFe.Enabled = true;
+                }
 
                 dtpDataEmissao.Focus();
             }
