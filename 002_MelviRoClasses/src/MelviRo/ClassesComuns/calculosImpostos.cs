@@ -301,6 +301,7 @@ namespace MelviRo.ClassesComuns
                 }
                 catch (Exception)
                 {
+                    objInfo.TemIcmsDestino = false;
                 }
             }
 
