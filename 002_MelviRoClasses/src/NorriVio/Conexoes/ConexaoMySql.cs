@@ -99,7 +99,7 @@ namespace NorriVio.Conexoes
 
             if (pattern.IsMatch(sql))
             {
-                sql = Regex.Replace(sql, "group by", string.Format("limit {0} group by", num), RegexOptions.IgnoreCase);
+                sql = string.Format("{0} limit {1}", sql, num);
             }
             else
             {
