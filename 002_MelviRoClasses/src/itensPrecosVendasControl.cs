@@ -34,11 +34,13 @@ namespace MelviRo.Classes
         /// </summary>
         public bool Atualizar(itensPrecosVendasInfo paramObjInfo)
         {
-            // The condition is item plus company without the table ID, so this update rewrites the
-            // price rows of every price table for the item, including PrecoTabelaID.
+            // The condition is item plus company plus the table ID, so this update rewrites only
+            // the price row of the informed price table for the item.
+            List<SqlParametros> objLstCondicoes = PreencheParametrosCondicionais(paramObjInfo);
+            objLstCondicoes.Add(new SqlParametros("PrecoTabelaID", paramObjInfo.PrecoTabelaID));
             return objConexao.Atualizar("ItensPrecosVendas",
                                         PreencheParametros(paramObjInfo),
-                                        PreencheParametrosCondicionais(paramObjInfo));
+                                        objLstCondicoes);
         }
         #endregion
 
