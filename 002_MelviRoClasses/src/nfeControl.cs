@@ -615,7 +615,7 @@ namespace MelviRo.Classes
             String strSQL = "SELECT TOP 1 *  FROM NFE NF ";
             strSQL += ValidarString(strSQL) + String.Format("NF.NFeAmbiente = {0}", paramAmbiente);
             strSQL += ValidarString(strSQL) + String.Format("NF.NFeEmpresaID = {0}", paramEmpresaID);
-            return objConexao.Consultar(String.Format("{0}", strSQL));
+            return objConexao.Consultar(String.Format("{0} ORDER BY NF.NFeNumero DESC", strSQL));
         }
 
         // Pesquisa Carregar a Quatidade i NFEs
