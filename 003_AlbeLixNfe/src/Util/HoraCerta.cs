@@ -37,7 +37,7 @@ namespace AlbeLix.Nfe.Util
             IPEndPoint ipEndPoint = new IPEndPoint(addresses[0], 123);
 
             //NTP uses UDP
-            Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+            Socket socket = new Socket(ipEndPoint.AddressFamily, SocketType.Dgram, ProtocolType.Udp);
 
             // Receive waits at most 3 seconds and throws on timeout; the socket is not closed in
             // that case.
