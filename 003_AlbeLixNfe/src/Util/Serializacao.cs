@@ -76,8 +76,7 @@ namespace AlbeLix.Nfe.Util
                 //Carrega o MemoryStream para o XmlRead
                 XmlReader sr = XmlReader.Create(ms);
 
-                // On failure it returns a new default instance whose fields are unset, so the
-                // error is hidden and callers see empty values.
+                // On failure the deserialization error is passed on to the caller.
                 try
                 {
                     //Efetua a deserialização do xml
@@ -85,11 +84,8 @@ namespace AlbeLix.Nfe.Util
                 }
                 catch
                 {
-                    //Em caso de erro retorna uma instância vazia do tipo, evitando NullReferenceException no chamador
-                    if (objectType.IsByRef) 
-                        return null;
-                    else
-                        return Activator.CreateInstance(objectType);
+                    //Em caso de erro repassa a exceção ao chamador
+                    throw;
                 }
             }
         }
