@@ -61,7 +61,8 @@ namespace DorviTro
                     }
                     #endregion
 
-                    if (File.Exists(Application.StartupPath.ToString() + "//" + arquivo))
+                    result = File.Exists(Application.StartupPath.ToString() + "//" + arquivo);
+                    if (result)
                     {                       
                         #region Deletar Arquivos
                         if (System.IO.Directory.Exists(Application.StartupPath + @"\updateAlbeLix"))
@@ -196,7 +197,10 @@ namespace DorviTro
                                 catch (Exception ex)
                                 {
                                     if (!fileInfo.Name.Contains("AlteracoesDB"))
+                                    {
+                                        resultArquivos = false;
                                         System.Windows.Forms.MessageBox.Show("Erro ao substituir o arquivo " + fileInfo.Name + "!\n\n" + ex.Message, "Informação do Sistema", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    }
                                 }
 
                             }
@@ -209,8 +213,13 @@ namespace DorviTro
                         #endregion
                     }
                     
-                    MessageBox.Show("Atualização realizada com sucesso!", "Informação do Sistema", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    Application.Exit();
+                    if (result && resultBackup && resultDB && resultArquivos)
+                    {
+                        MessageBox.Show("Atualização realizada com sucesso!", "Informação do Sistema", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        Application.Exit();
+                    }
+                    else
+                        MessageBox.Show("Não foi possível concluir a atualização!", "Informação do Sistema", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
             else
