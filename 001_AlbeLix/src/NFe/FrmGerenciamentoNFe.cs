@@ -105,6 +105,12 @@ namespace AlbeLix.NFe
         //evento do termino da thread, 
         private void threadCarregarNfe_RunWorkerCompleted_1(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                btnFiltrar.Visible = !(imgLoad.Visible = false);
+                MessageBox.Show("Erro ao carregar as NF-e: " + e.Error.Message, "Erro do sistema", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             gridNFe.DataSource = dtNFe;
             //recupera o valor total do financeiro 
             object s = dtNFe.Compute("SUM(NFeTotalGeral)", string.Empty);
