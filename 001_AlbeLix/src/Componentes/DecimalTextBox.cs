@@ -48,7 +48,9 @@ namespace AlbeLix.Componentes
             {
                 // Parses with the current culture. "N2" then rounds to two places and adds group
                 // separators; under a comma-decimal culture, "1234,5678" becomes "1.234,57".
-                ValorDecimal = Convert.ToDecimal(this.Text);
+                decimal valor;
+                Decimal.TryParse(this.Text, out valor);
+                ValorDecimal = valor;
                 this.Text = ValorDecimal.ToString("N2");
             }
             else
