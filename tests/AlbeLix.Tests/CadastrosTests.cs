@@ -146,6 +146,8 @@ namespace AlbeLix.Tests
         [Fact]
         public void Usuario_NovoEAlterado()
         {
+            Assert.Equal(new[] { "As senhas informadas não conferem!" }, Gravar(new FrmUsuario(), "txtNomeCompleto", "USUARIO T5", "txtUsuario", "T5USER", "txtSenha", "s5", "txtSenhaConfirmar", "s6"));
+            Assert.Empty(new usuariosControl().PesquisarUsuarios("T5USER", "s5").Rows);
             Assert.Contains("Usuário cadastrado com sucesso!", Gravar(new FrmUsuario(), "txtNomeCompleto", "USUARIO T5", "txtUsuario", "T5USER", "txtSenha", "s5", "txtSenhaConfirmar", "s5"));
             int id = Convert.ToInt32(new usuariosControl().PesquisarUsuarios("T5USER", "s5").Rows[0]["Codigo"]);
             Gravar(Abrir(new FrmUsuario(), "_usuarioID", id), "txtNomeCompleto", "USUARIO T5 B");
@@ -249,6 +251,40 @@ namespace AlbeLix.Tests
             DataTable dt = new configuracoesControl().PesquisarConfiguracao(Empresa);
             Assert.Single(dt.Rows);
             Assert.Equal("200|2", dt.Rows[0]["ConfiguracaoNumeracaoInicialHomologacao"] + "|" + dt.Rows[0]["ConfiguracaoAmbiente"]);
+        }
+
+        [Fact]
+        public void Gerenciamento_FiltroSemLinhasNaoAlteraNemExclui()
+        {
+            Gravar(new FrmTransportadora(), "txtNomeRazaoSocial", "T5 LTDA", "txtCPFCNPJ", "11.444.777/0001-61", "_cidadeID", 3550308);
+            Gravar(new FrmFornecedor(), "txtNomeRazaoSocial", "T5 LTDA", "txtCpfCnpj", "11.444.777/0001-61", "_cidadeID", 3550308);
+            Gravar(new FrmTabelaPreco(), "txtDescricao", "T5 A");
+            Gravar(new FrmUnidadeMedida(), "txtDescricao", "T5 A");
+            Gravar(new FrmGrupoItem(), "txtDescricao", "T5 A");
+            // Screen, grid, search box, then its edit and delete buttons, which follow the rows the filter leaves...
+            var casos = new object[][]
+            {
+                new object[] { new FrmGerenciamentoTransportadoras(false), "gridTransportadoras", "txtFiltro", "btnAlterarTransportadora", "btnExcluirTransportadora" },
+                new object[] { new FrmGerenciamentoFornecedores(false), "gridFornecedores", "txtFiltro", "btnAlterarFornecedor", "btnExcluirFornecedor" },
+                new object[] { new FrmGerenciamentoTabelasPrecos(false), "gridTabelas", "txtConteudoBuscar", "btnAlterarTabela", "btnExcluirTabela" },
+                new object[] { new FrmGerenciamentoUnidadesMedidas(false), "gridUnidades", "txtConteudoBuscar", "btnAlterarUnidadeMedida", "btnExcluirUnidade" },
+                // ...or its edit and delete handlers, which do nothing without a current row.
+                new object[] { new FrmGerenciamentoGruposItens(false), "gridGrupos", "txtConteudoBuscar", "btnAlterarGrupo_Click", "btnExcluirGrupo_Click" },
+                new object[] { new FrmGerenciamentoUsuarios(false), "gridUsuarios", "txtConteudoBuscar", "btnAlterarUsuario_Click" },
+            };
+            foreach (object[] c in casos)
+            {
+                var f = (Form)c[0];
+                Mostrar(f, (string)c[1]);
+                Ctl<TextBox>(f, (string)c[2]).Text = "T5 NENHUM";
+                foreach (string nome in new ArraySegment<object>(c, 3, c.Length - 3))
+                    if (nome.EndsWith("_Click")) Assert.Empty(Chamar(f, nome));
+                    else Assert.False(Ctl<Button>(f, nome).Enabled, nome);
+                Ctl<TextBox>(f, (string)c[2]).Text = "";
+                foreach (string nome in new ArraySegment<object>(c, 3, c.Length - 3))
+                    if (!nome.EndsWith("_Click")) Assert.True(Ctl<Button>(f, nome).Enabled, nome);
+                f.Close();
+            }
         }
 
         [Fact]

@@ -34,7 +34,8 @@ namespace AlbeLix.Tests
             Assert.Equal("#NFe" + chave, tag("Reference")[0].Attributes["URI"].Value);
             Assert.NotEmpty(tag("SignatureValue")[0].InnerText);
             Assert.Equal("11444777000161", tag("dest")[0]["CNPJ"].InnerText);
-            Assert.Equal(new[] { "24.00", "21.60" }, tag("vICMS").Cast<XmlNode>().Take(2).Select(n => n.InnerText));
+            Assert.Equal("33000167000101", tag("transporta")[0]["CNPJ"].InnerText);
+            Assert.Equal(new[] { "21.60", "24.00" }, tag("vICMS").Cast<XmlNode>().Take(2).Select(n => n.InnerText).OrderBy(v => v));
             Assert.Equal("380.00", tag("vNF")[0].InnerText);
             Assert.Equal(2, tag("dup").Count);
             return xml;
@@ -85,7 +86,7 @@ namespace AlbeLix.Tests
                 Arquivo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NFe_PDF"), "homologacao", "NFe" + nota["NFeChaveAcesso"] + ".pdf")));
             Assert.StartsWith("%PDF", pdf);
             foreach (string dado in new[] { "NFeNumero: " + NumeroEmitido(), "CLIENTE RIO COMERCIO LTDA", "PRODUTO TESTE UM", "PRODUTO TESTE DOIS",
-                "NFeTotalGeral: 380,00", "Valor2: 190,00" })
+                "NFeTotalGeral: 380,00", "Valor2: 190,00", "FormaPagamento: " })
                 Assert.Contains(dado, pdf);
         }
 

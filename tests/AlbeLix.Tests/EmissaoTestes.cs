@@ -26,7 +26,7 @@ namespace AlbeLix.Tests
     public class EmissaoTestes : IDisposable
     {
         public const int Empresa = 9006;
-        public int Cliente;
+        public int Cliente, Transportadora;
         public readonly SmtpTeste Smtp = new SmtpTeste();
 
         public EmissaoTestes()
@@ -42,6 +42,9 @@ namespace AlbeLix.Tests
                 "ClienteCPFCNPJ, ClienteRGIE, ClienteSituacao, ClienteTipoContribuinteIcms, ClienteConsumidorFinal) VALUES (@p0, 'CLIENTE RIO COMERCIO LTDA', " +
                 "'AVENIDA RIO BRANCO', '200', 'CENTRO', '20040002', 3304557, '11.444.777/0001-61', '81281299', 1, 1, 0)", Empresa);
             Sql("INSERT INTO Emails (ClienteID, EmailDescricao) VALUES (@p0, 'cliente@rio.com.br')", Cliente);
+            Transportadora = (int)Sql("INSERT INTO Transportadoras (TransportadoraEmpresaID, TransportadoraNomeRazaoSocial, TransportadoraCPFCNPJ, TransportadoraRGIE, " +
+                "TransportadoraCidadeID, TransportadoraEndereco, TransportadoraPlaca, TransportadoraSituacao) VALUES (@p0, 'TRANSPORTES TESTE LTDA', '33.000.167/0001-01', " +
+                "'110042490114', 3550308, 'RUA DO PORTO 1', '', 1)", Empresa);
             long tabela = Sql("INSERT INTO TabelasPrecos (TabelaDescricao, TabelaSituacao, TabelaEmpresaID) VALUES ('VAREJO', 1, @p0)", Empresa);
             var grupos = new tributacao_GrupoImpostoControl();
             grupos.Inserir(new tributacao_GrupoImpostoInfo
@@ -94,7 +97,7 @@ namespace AlbeLix.Tests
         {
             Sql("DELETE FROM Emails WHERE ClienteID IN (SELECT ClienteID FROM Clientes WHERE ClienteEmpresaID = @p0)", Empresa);
             foreach (string tabela in new[] { "Empresas WHERE Codigo", "Configuracoes WHERE ConfiguracaoEmpresaID", "Clientes WHERE ClienteEmpresaID",
-                "TabelasPrecos WHERE TabelaEmpresaID", "ItensPrecosVendas WHERE PrecoEmpresaID", "Itens WHERE ItemEmpresaID", "Tributacao_GrupoImposto WHERE Tributo_EmpresaID",
+                "TabelasPrecos WHERE TabelaEmpresaID", "Transportadoras WHERE TransportadoraEmpresaID", "ItensPrecosVendas WHERE PrecoEmpresaID", "Itens WHERE ItemEmpresaID", "Tributacao_GrupoImposto WHERE Tributo_EmpresaID",
                 "Tributacao_AtribuicaoImpostos WHERE Tributacao_EmpresaID", "NFe WHERE NFeEmpresaID", "NFeItens WHERE NFeItemEmpresaID", "NFeFatura WHERE FaturaEmpresaID",
                 "NFeFinalidadeEmissao WHERE FinalidadeEmpresaID", "EmailsEnviados WHERE EmailEmpresaID" })
                 Sql("DELETE FROM " + tabela + " = @p0", Empresa);
@@ -111,15 +114,17 @@ namespace AlbeLix.Tests
         }
 
         /// <summary>
-        /// Opens the form and fills it as the user does: recipient, CFOP 6102, two items (2 x 100,00 and 3 x 60,00; a
-        /// third one added by mistake is removed with the remove button) and two instalments (in 4.00 as "14 - Duplicata
-        /// Mercantil").
+        /// Opens the form and fills it as the user does: recipient, carrier, CFOP 6102, two items (2 x 100,00 and 3 x
+        /// 60,00; a third one added by mistake is removed with the remove button from the grid sorted by quantity) and two
+        /// instalments (in 4.00 as "14 - Duplicata Mercantil").
         /// </summary>
         public Form Preencher(Form form)
         {
             Dialogos.Responder(form.Show, DialogResult.OK);
             form.GetType().GetField("_destinatarioID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Cliente);
             Dialogos.Chamar(form, "CarregarDadosDestinatarios");
+            form.GetType().GetField("_transportadoraID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Transportadora);
+            Dialogos.Chamar(form, "CarregarDadosTransportadoraRedespacho");
             Controle<TextBox>(form, "txtCFOP1").Text = "6102";
             Evento(form, "txtCFOP1_Leave");
             foreach (var item in new[] { Tuple.Create("1", "2,0000"), Tuple.Create("2", "3,0000"), Tuple.Create("1", "5,0000") })
@@ -131,8 +136,9 @@ namespace AlbeLix.Tests
                 Evento(form, "btnItemAdicionar_Click");
             }
             var itens = Controle<DataGridView>(form, "gridItens");
+            itens.Sort(itens.Columns["NFeItemQuantidade"], System.ComponentModel.ListSortDirection.Descending);
             Xunit.Assert.True(Controle<Button>(form, "btnItemExcluir").Enabled);
-            itens.CurrentCell = itens.Rows[2].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            itens.CurrentCell = itens.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             Dialogos.Responder(() => Evento(form, "btnItemExcluir_Click"), DialogResult.Yes);
             Xunit.Assert.Equal(2, itens.Rows.Count);
             if (form.Controls.Find("cbbFormaPagamento", true).Length > 0)

@@ -61,7 +61,7 @@ namespace AlbeLix.Tests
         {
             typeof(FrmGerenciamentoNFe).GetField("DestinoID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tela, clienteID);
             Dialogos.Chamar(tela, "threadCarregarNfe_DoWork_2", tela, null);
-            Dialogos.Chamar(tela, "threadCarregarNfe_RunWorkerCompleted_1", tela, null);
+            Dialogos.Chamar(tela, "threadCarregarNfe_RunWorkerCompleted_1", tela, new System.ComponentModel.RunWorkerCompletedEventArgs(null, null, false));
             return (DataGridView)Campo(tela, "gridNFe");
         }
 
