@@ -131,6 +131,12 @@ namespace AlbeLix.NFe
             }
         }
 
+        private void gridItens_Sorted(object sender, EventArgs e)
+        {
+            // Mono's grid raises RowsRemoved but no RowsAdded when it sorts bound rows.
+            gridItens_RowsAdded(sender, null);
+        }
+
         /// <summary>
         /// Spreads freight, insurance, discounts and other expenses over the items in proportion to
         /// each item's total against products plus services. Example: item 30,00 of 120,00 with

@@ -249,6 +249,12 @@ namespace AlbeLix.NFe
             this.btnItemExcluir.Enabled = (this.gridItens.Rows.Count > 0 ? true : false);
         }
 
+        private void gridItens_Sorted(object sender, EventArgs e)
+        {
+            // Mono's grid raises RowsRemoved but no RowsAdded when it sorts bound rows.
+            this.gridItens_RowsAdded(sender, null);
+        }
+
         /// <summary>
         /// Método utilizado para realizar o rateio da despesa acessória (frete, seguro e despesas acessórias)
         /// </summary>

@@ -1044,6 +1044,7 @@ namespace AlbeLix.NFe
             this.gridItens.CellClick += new DataGridViewCellEventHandler(this.gridItens_CellClick);
             this.gridItens.RowsAdded += new DataGridViewRowsAddedEventHandler(this.gridItens_RowsAdded);
             this.gridItens.RowsRemoved += new DataGridViewRowsRemovedEventHandler(this.gridItens_RowsRemoved);
+            this.gridItens.Sorted += new EventHandler(this.gridItens_Sorted);
             // NFeItemIdentificacao
             this.NFeItemIdentificacao.Name = "NFeItemIdentificacao";
             this.NFeItemIdentificacao.DataPropertyName = "NFeItemIdentificacao";
