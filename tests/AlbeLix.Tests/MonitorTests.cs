@@ -60,8 +60,8 @@ namespace AlbeLix.Tests
         static DataGridView Filtrar(FrmGerenciamentoNFe tela, int clienteID)
         {
             typeof(FrmGerenciamentoNFe).GetField("DestinoID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tela, clienteID);
-            Dialogos.Chamar(tela, "threadCarregarNfe_DoWork_2", tela, null);
-            Dialogos.Chamar(tela, "threadCarregarNfe_RunWorkerCompleted_1", tela, new System.ComponentModel.RunWorkerCompletedEventArgs(null, null, false));
+            Dialogos.Chamar(tela, "threadCarregarNfe_DoWork", tela, null);
+            Dialogos.Chamar(tela, "threadCarregarNfe_RunWorkerCompleted", tela, new System.ComponentModel.RunWorkerCompletedEventArgs(null, null, false));
             return (DataGridView)Campo(tela, "gridNFe");
         }
 

@@ -36,7 +36,7 @@ namespace AlbeLix.Cadastros
             this.lblResultadosEncontrado = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.gridItens = new System.Windows.Forms.DataGridView();
-            this.thredCarregarDados = new System.ComponentModel.BackgroundWorker();
+            this.threadCarregarDados = new System.ComponentModel.BackgroundWorker();
             this.txtFiltro = new AlbeLix.Componentes.TextBoxNorriVio();
             this.ItemID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ItemCodigoFornecedor = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -147,11 +147,11 @@ namespace AlbeLix.Cadastros
             this.gridItens.DoubleClick += new System.EventHandler(this.gridItens_DoubleClick);
             this.gridItens.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridItens_KeyDown);
             // 
-            // thredCarregarDados
+            // threadCarregarDados
             // 
-            this.thredCarregarDados.WorkerReportsProgress = true;
-            this.thredCarregarDados.DoWork += new System.ComponentModel.DoWorkEventHandler(this.thredCarregarDados_DoWork);
-            this.thredCarregarDados.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.thredCarregarDados_RunWorkerCompleted);
+            this.threadCarregarDados.WorkerReportsProgress = true;
+            this.threadCarregarDados.DoWork += new System.ComponentModel.DoWorkEventHandler(this.threadCarregarDados_DoWork);
+            this.threadCarregarDados.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.threadCarregarDados_RunWorkerCompleted);
             // 
             // txtFiltro
             // 
@@ -265,7 +265,7 @@ namespace AlbeLix.Cadastros
         private System.Windows.Forms.Label lblResultadosEncontrado;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.DataGridView gridItens;
-        private System.ComponentModel.BackgroundWorker thredCarregarDados;
+        private System.ComponentModel.BackgroundWorker threadCarregarDados;
         private System.Windows.Forms.DataGridViewTextBoxColumn ItemID;
         private System.Windows.Forms.DataGridViewTextBoxColumn ItemCodigoFornecedor;
         private System.Windows.Forms.DataGridViewTextBoxColumn ItemDescricao;

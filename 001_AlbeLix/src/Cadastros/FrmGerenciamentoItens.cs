@@ -121,7 +121,7 @@ namespace AlbeLix.Cadastros
         /// This runs on a worker thread. It only fills dtitens, and the completed handler binds it
         /// to the grid on the UI thread.
         /// </summary>
-        private void thredCarregarDados_DoWork(object sender, DoWorkEventArgs e)
+        private void threadCarregarDados_DoWork(object sender, DoWorkEventArgs e)
         {
             dtitens = new DataTable();
             // The company code is read from the first row of the logged-in company table, and the
@@ -129,7 +129,7 @@ namespace AlbeLix.Cadastros
             dtitens = _objItensControl.PesquisarItensDataSource(Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]), _pesquisaExterna);
         }
 
-        private void thredCarregarDados_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void threadCarregarDados_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Error != null)
             {
@@ -163,9 +163,9 @@ namespace AlbeLix.Cadastros
         private void CarregarItens()
         {
             // A reload requested while one is still running is dropped, not queued.
-            if (!thredCarregarDados.IsBusy)
+            if (!threadCarregarDados.IsBusy)
             {
-                thredCarregarDados.RunWorkerAsync();
+                threadCarregarDados.RunWorkerAsync();
             }
         }
 

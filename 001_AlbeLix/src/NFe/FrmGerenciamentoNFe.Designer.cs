@@ -327,7 +327,7 @@ namespace AlbeLix.NFe
             this.rbtCliente.TabIndex = 194;
             this.rbtCliente.Text = "Cliente";
             this.rbtCliente.UseVisualStyleBackColor = true;
-            this.rbtCliente.CheckedChanged += new System.EventHandler(this.rbtCliente_CheckedChanged_1);
+            this.rbtCliente.CheckedChanged += new System.EventHandler(this.rbtCliente_CheckedChanged);
             // 
             // rbtFornecedor
             // 
@@ -338,7 +338,7 @@ namespace AlbeLix.NFe
             this.rbtFornecedor.TabIndex = 195;
             this.rbtFornecedor.Text = "Fornecedor";
             this.rbtFornecedor.UseVisualStyleBackColor = true;
-            this.rbtFornecedor.CheckedChanged += new System.EventHandler(this.rbtFornecedor_CheckedChanged_1);
+            this.rbtFornecedor.CheckedChanged += new System.EventHandler(this.rbtFornecedor_CheckedChanged);
             // 
             // gridNFe
             // 
@@ -501,8 +501,8 @@ namespace AlbeLix.NFe
             // 
             this.threadCarregarNfe.WorkerReportsProgress = true;
             this.threadCarregarNfe.WorkerSupportsCancellation = true;
-            this.threadCarregarNfe.DoWork += new System.ComponentModel.DoWorkEventHandler(this.threadCarregarNfe_DoWork_2);
-            this.threadCarregarNfe.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.threadCarregarNfe_RunWorkerCompleted_1);
+            this.threadCarregarNfe.DoWork += new System.ComponentModel.DoWorkEventHandler(this.threadCarregarNfe_DoWork);
+            this.threadCarregarNfe.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.threadCarregarNfe_RunWorkerCompleted);
             // 
             // btnEmitirCCe
             // 

@@ -51,7 +51,7 @@ namespace AlbeLix.NFe
         }
 
         //evento que verifica marcada/desmarcada a opção de pesquisar por cliente
-        private void rbtCliente_CheckedChanged_1(object sender, EventArgs e)
+        private void rbtCliente_CheckedChanged(object sender, EventArgs e)
         {
             // The two check boxes behave as a pair, each setting the other to the opposite state.
             // Setting Checked to its current value raises no event, so the handlers do not loop.
@@ -62,7 +62,7 @@ namespace AlbeLix.NFe
         }
 
         //evento que verifica marcada/desmarcada a opção pesquisa por fornecedor
-        private void rbtFornecedor_CheckedChanged_1(object sender, EventArgs e)
+        private void rbtFornecedor_CheckedChanged(object sender, EventArgs e)
         {
             rbtCliente.Checked = !rbtFornecedor.Checked;
             if (rbtFornecedor.Checked == true)
@@ -90,7 +90,7 @@ namespace AlbeLix.NFe
         }
 
         //executa a thread que carregar a lista de NFe's 
-        private void threadCarregarNfe_DoWork_2(object sender, DoWorkEventArgs e)
+        private void threadCarregarNfe_DoWork(object sender, DoWorkEventArgs e)
         {
             dtNFe = new DataTable();
             // An empty number box means 0, which the search takes as no number filter. DestinoID
@@ -103,7 +103,7 @@ namespace AlbeLix.NFe
         }
 
         //evento do termino da thread, 
-        private void threadCarregarNfe_RunWorkerCompleted_1(object sender, RunWorkerCompletedEventArgs e)
+        private void threadCarregarNfe_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Error != null)
             {
