@@ -419,8 +419,7 @@ namespace AlbeLix
                 }
 
                 //Envia dados sobre NF-e emitidas pela empresa
-                DataTable dtTodasEmpresas = new DataTable();
-                dtTodasEmpresas = _objEmpresasControl.PesquisarTodasEmpresa();
+                DataTable dtTodasEmpresas = _objEmpresasControl.PesquisarTodasEmpresa();
 
                 // This loops over every company in the local database, not only the logged one.
                 // For each company it sends the last emission date and the count for ambiente 2
@@ -429,13 +428,11 @@ namespace AlbeLix
                 {
                     nfeControl objNfeControl = new nfeControl();
                     DataTable dtUltimaNotaEmitidaProducao = new DataTable();
-                    DataTable dtUltimaNotaEmitidaHomologacao = new DataTable();
-                    dtUltimaNotaEmitidaHomologacao = objNfeControl.PesquisarUltimaNFeEmitida(2, Convert.ToInt32(item["Codigo"]));
+                    DataTable dtUltimaNotaEmitidaHomologacao = objNfeControl.PesquisarUltimaNFeEmitida(2, Convert.ToInt32(item["Codigo"]));
                     dtUltimaNotaEmitidaProducao = objNfeControl.PesquisarUltimaNFeEmitida(1, Convert.ToInt32(item["Codigo"]));
 
                     DataTable dtQuantidadeNfeEmitidaProducao = new DataTable();
-                    DataTable dtQuantidadeNfeEmitidaHomologacao = new DataTable();
-                    dtQuantidadeNfeEmitidaHomologacao = objNfeControl.PesquisarQuantidadeNFeEmitida(2, Convert.ToInt32(item["Codigo"]));
+                    DataTable dtQuantidadeNfeEmitidaHomologacao = objNfeControl.PesquisarQuantidadeNFeEmitida(2, Convert.ToInt32(item["Codigo"]));
                     dtQuantidadeNfeEmitidaProducao = objNfeControl.PesquisarQuantidadeNFeEmitida(1, Convert.ToInt32(item["Codigo"]));
 
                     var empresa = new EmpresaWEBInfo();
@@ -515,8 +512,7 @@ namespace AlbeLix
             estadosAliquotasControl aliquotasControl = new estadosAliquotasControl();
             clsPadrao padrao = new clsPadrao();
 
-            DataTable dtPesquisa = new DataTable();
-            dtPesquisa = aliquotasControl.Pesquisar();
+            DataTable dtPesquisa = aliquotasControl.Pesquisar();
 
             // Seeding runs only while the rate table is empty, so rows that already exist are
             // never duplicated. Lines without "INSERT" are skipped.

@@ -9,15 +9,13 @@ namespace MelviRo.Classes
 
         public DataTable PesquisarCidadesDataSource()
         {
-            DataTable dataTable = new DataTable();
-            dataTable = objConexao.Consultar("SELECT C.Codigo, C.Nome, E.Sigla FROM (Cidades C LEFT JOIN Estados E ON C.EstadoID = E.Codigo)");
+            DataTable dataTable = objConexao.Consultar("SELECT C.Codigo, C.Nome, E.Sigla FROM (Cidades C LEFT JOIN Estados E ON C.EstadoID = E.Codigo)");
             return dataTable;
         }
 
         public DataTable PesquisarCidadesPorNomeExato(string paramNome, string paramUF)
         {
-            DataTable dataTable = new DataTable();
-            dataTable = objConexao.Consultar("SELECT C.Codigo, C.Nome, E.Sigla FROM (Cidades C LEFT JOIN Estados E ON C.EstadoID = E.Codigo) WHERE C.Nome = '" + paramNome?.Replace("'", "''") + "' AND E.Sigla = '" + paramUF?.Replace("'", "''") + "'");
+            DataTable dataTable = objConexao.Consultar("SELECT C.Codigo, C.Nome, E.Sigla FROM (Cidades C LEFT JOIN Estados E ON C.EstadoID = E.Codigo) WHERE C.Nome = '" + paramNome?.Replace("'", "''") + "' AND E.Sigla = '" + paramUF?.Replace("'", "''") + "'");
             return dataTable;
         }
     }

@@ -75,8 +75,7 @@ namespace MelviRo.Classes
         /// <returns>Retorna o último Id do campo ClienteID da tabela Clientes </returns>
         public int PesquisarUltimoID()
         {
-            DataTable isDataTable = new DataTable();
-            isDataTable = objConexao.Consultar("SELECT MAX(ClienteID) AS ClienteID FROM Clientes");
+            DataTable isDataTable = objConexao.Consultar("SELECT MAX(ClienteID) AS ClienteID FROM Clientes");
             if (isDataTable.Rows.Count > 0 && isDataTable != null)
                 return !string.IsNullOrEmpty(isDataTable.Rows[0]["ClienteID"].ToString()) ? Convert.ToInt32(isDataTable.Rows[0]["ClienteID"]) : 1;
             else

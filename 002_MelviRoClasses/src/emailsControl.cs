@@ -49,8 +49,7 @@ namespace MelviRo.Classes
         /// <returns>DataTable com os campos da tabela emailsInfo</returns>
         public DataTable PesquisarEmailsPorCliente(int paramClienteID)
         {
-            DataTable isDataTable = new DataTable();
-            isDataTable = objConexao.Consultar(string.Format("{0} WHERE ClienteID = {1} ", sqlDefault, paramClienteID));
+            DataTable isDataTable = objConexao.Consultar(string.Format("{0} WHERE ClienteID = {1} ", sqlDefault, paramClienteID));
             return isDataTable;
         }
 
@@ -61,8 +60,7 @@ namespace MelviRo.Classes
         /// <returns>DataTable com os campos da tabela emailsInfo</returns>
         public DataTable PesquisarEmailsPorFornecedor(int paramFornecedorID)
         {
-            DataTable isDataTable = new DataTable();
-            isDataTable = objConexao.Consultar(string.Format("{0} WHERE FornecedorID = {1} ", sqlDefault, paramFornecedorID));
+            DataTable isDataTable = objConexao.Consultar(string.Format("{0} WHERE FornecedorID = {1} ", sqlDefault, paramFornecedorID));
             return isDataTable;
         }
 

@@ -66,14 +66,12 @@ namespace MelviRo.Classes
         /// <returns>DataTable com os campos da tabela Empresas e endereços</returns>        
         public DataTable PesquisarEmpresaPorCodigo(int paramEmpresaID)
         {
-            DataTable isDataTable = new DataTable();
-            isDataTable = objConexao.Consultar(string.Format("{0} WHERE E.Codigo = {1} ", sqlDefault, paramEmpresaID));
+            DataTable isDataTable = objConexao.Consultar(string.Format("{0} WHERE E.Codigo = {1} ", sqlDefault, paramEmpresaID));
             return isDataTable;
         }
         public DataTable PesquisarTodasEmpresa()
         {
-            DataTable isDataTable = new DataTable();
-            isDataTable = objConexao.Consultar(string.Format("{0} ", sqlDefault));
+            DataTable isDataTable = objConexao.Consultar(string.Format("{0} ", sqlDefault));
             return isDataTable;
         }
 
@@ -83,8 +81,7 @@ namespace MelviRo.Classes
         /// <returns>Nome da Empresa</returns>   
         public string PesquisarEmpresa(string paramCNPJ)
         {
-            DataTable isDataTable = new DataTable();
-            isDataTable = objConexao.Consultar("SELECT RazaoSocial FROM Empresas where CNPJ = '" + EscaparTexto(paramCNPJ) + "'");
+            DataTable isDataTable = objConexao.Consultar("SELECT RazaoSocial FROM Empresas where CNPJ = '" + EscaparTexto(paramCNPJ) + "'");
             if (isDataTable.Rows.Count > 0 && isDataTable != null)
                 return Convert.ToString(isDataTable.Rows[0]["RazaoSocial"]);
             else
@@ -96,8 +93,7 @@ namespace MelviRo.Classes
         /// <returns>Retorna o último Id do campo Codigo da tabela Empresas</returns>
         public int PesquisarUltimoID()
         {
-            DataTable isDataTable = new DataTable();
-            isDataTable = objConexao.Consultar("SELECT MAX(Codigo) AS Codigo FROM Empresas");
+            DataTable isDataTable = objConexao.Consultar("SELECT MAX(Codigo) AS Codigo FROM Empresas");
             if (isDataTable.Rows.Count > 0 && isDataTable != null)
                 return !string.IsNullOrEmpty(isDataTable.Rows[0]["Codigo"].ToString()) ? Convert.ToInt32(isDataTable.Rows[0]["Codigo"]) : 1;
             else

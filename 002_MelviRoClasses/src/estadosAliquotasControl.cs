@@ -17,8 +17,7 @@ namespace MelviRo.Classes
 
         public DataTable Pesquisar()
         {
-            DataTable dataTable = new DataTable();
-            dataTable = objConexao.Consultar(string.Format(@"{0}", sqlDefault));
+            DataTable dataTable = objConexao.Consultar(string.Format(@"{0}", sqlDefault));
             return dataTable;
         }
 

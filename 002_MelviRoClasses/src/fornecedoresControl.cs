@@ -68,8 +68,7 @@ namespace MelviRo.Classes
         /// <returns>DataTable com os campos da tabela Fornecedores e endereços </returns>
         public DataTable PesquisarFornecedorPorCodigo(int paramFornecedorID)
         {
-            DataTable isDataTable = new DataTable();
-            isDataTable = objConexao.Consultar(string.Format("{0} WHERE F.FornecedorID = {1} ",sqlDefault, paramFornecedorID));
+            DataTable isDataTable = objConexao.Consultar(string.Format("{0} WHERE F.FornecedorID = {1} ",sqlDefault, paramFornecedorID));
             return isDataTable;
         }
 
@@ -79,8 +78,7 @@ namespace MelviRo.Classes
         /// <returns>Retorna o último Id do campo FornecedorID da tabela Fornecedores </returns>
         public int PesquisarUltimoID()
         {
-            DataTable isDataTable = new DataTable();
-            isDataTable = objConexao.Consultar("SELECT MAX(FornecedorID) AS FornecedorID FROM Fornecedores");
+            DataTable isDataTable = objConexao.Consultar("SELECT MAX(FornecedorID) AS FornecedorID FROM Fornecedores");
             if (isDataTable.Rows.Count > 0 && isDataTable != null)
                 return !string.IsNullOrEmpty(isDataTable.Rows[0]["FornecedorID"].ToString()) ? Convert.ToInt32(isDataTable.Rows[0]["FornecedorID"]) : 1;
             else

@@ -47,8 +47,7 @@ namespace MelviRo.Classes
         /// <param name="paramEmpresaID">ID da Empresa</param>
         public DataTable PesquisarGruposDataSource(int paramEmpresaID)
         {
-            DataTable isDataTable = new DataTable();
-            isDataTable = objConexao.Consultar(string.Format("SELECT G.GrupoID, G.GrupoDescricao FROM GruposItens G WHERE G.GrupoEmpresaID = {0}", paramEmpresaID));
+            DataTable isDataTable = objConexao.Consultar(string.Format("SELECT G.GrupoID, G.GrupoDescricao FROM GruposItens G WHERE G.GrupoEmpresaID = {0}", paramEmpresaID));
             return isDataTable;
         }
 
@@ -58,8 +57,7 @@ namespace MelviRo.Classes
         /// <returns>DataTable com os campos da tabela GruposItens </returns>  
         public DataTable PesquisarGrupoPorCodigo(int paramGrupoID)
         {
-            DataTable isDataTable = new DataTable();
-            isDataTable = objConexao.Consultar(string.Format("{0} WHERE GrupoID = {1} ", sqlDefault, paramGrupoID));
+            DataTable isDataTable = objConexao.Consultar(string.Format("{0} WHERE GrupoID = {1} ", sqlDefault, paramGrupoID));
             return isDataTable;
         }
 

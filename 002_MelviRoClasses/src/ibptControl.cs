@@ -17,15 +17,13 @@ namespace MelviRo.Classes
 
         public DataTable Pesquisar()
         {
-            DataTable dataTable = new DataTable();
-            dataTable = objConexao.Consultar(string.Format(@"{0}", sqlDefault));
+            DataTable dataTable = objConexao.Consultar(string.Format(@"{0}", sqlDefault));
             return dataTable;
         }
 
         public ibptInfo PesquisarValoresIBPT(string paramNCM)
         {
-            DataTable dataTable = new DataTable();
-            dataTable = objConexao.Consultar(string.Format(@"{0} WHERE IbptNCM = '{1}'", 
+            DataTable dataTable = objConexao.Consultar(string.Format(@"{0} WHERE IbptNCM = '{1}'", 
                 sqlDefault, 
                 paramNCM?.Replace("'", "''")));
 

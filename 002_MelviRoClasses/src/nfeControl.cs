@@ -635,8 +635,7 @@ namespace MelviRo.Classes
 
             // Returns how many rows hold this triple, so 0 means the number is free.
             int NFeExiste;
-            DataTable objTabela = new DataTable();
-            objTabela = objConexao.Consultar("SELECT COUNT(*) AS NFE FROM NFe WHERE NFeNumero = " + paramNumeroNFe + " AND NFeAmbiente = " + paramAmbienteNFe + " AND NFeEmpresaID = " + paramEmpresaID);
+            DataTable objTabela = objConexao.Consultar("SELECT COUNT(*) AS NFE FROM NFe WHERE NFeNumero = " + paramNumeroNFe + " AND NFeAmbiente = " + paramAmbienteNFe + " AND NFeEmpresaID = " + paramEmpresaID);
 
             // COUNT always returns one row, so reading row 0 does not fail on an empty table.
             NFeExiste = Convert.ToInt32(objTabela.Rows[0][0].ToString());

@@ -36,8 +36,7 @@ namespace MelviRo.Classes
         /// <returns>DataTable com os campos da tabela Usuarios</returns>
         public DataTable PesquisarUsuarioPorCodigo(int paramUsuarioID)
         {
-            DataTable isDataTable = new DataTable();
-            isDataTable = objConexao.Consultar(string.Format("{0} WHERE Codigo = {1} ", sqlDefault, paramUsuarioID));
+            DataTable isDataTable = objConexao.Consultar(string.Format("{0} WHERE Codigo = {1} ", sqlDefault, paramUsuarioID));
             return isDataTable;
         }
 

@@ -53,8 +53,7 @@ namespace AlbeLix.Buscas
 
         private void FrmFindCidade_Load(object sender, EventArgs e)
         {
-            DataTable dataSource = new DataTable();
-            dataSource = this._objCidadesControl.PesquisarCidadesDataSource();
+            DataTable dataSource = this._objCidadesControl.PesquisarCidadesDataSource();
             this.bs.DataSource = dataSource;
             this.gridCidades.DataSource = this.bs;
             this.lblQuantidadeResultado.Text = this.gridCidades.Rows.Count + " CIDADES ENCONTRADAS!";

@@ -39,8 +39,7 @@ namespace AlbeLix.Cadastros
 
         private void CarregarEspecies()
         {
-            DataTable dtbEspecies = new DataTable();
-            dtbEspecies = _objEspecieControl.PesquisarEspeciesDataSource();
+            DataTable dtbEspecies = _objEspecieControl.PesquisarEspeciesDataSource();
 
             this.bs = new BindingSource();
             bs.DataSource = dtbEspecies;

@@ -71,8 +71,7 @@ namespace AlbeLix.Cadastros
         /// </summary>
         void CarregarUnidadesMedidas()
         {
-            DataTable _dtbUnidades = new DataTable();
-            _dtbUnidades = _objUnidadesControl.PesquisarUnidadesDataSource();
+            DataTable _dtbUnidades = _objUnidadesControl.PesquisarUnidadesDataSource();
             // The search handler filters through this field, so it must always be the source
             // currently bound to the grid.
             bs = new BindingSource();

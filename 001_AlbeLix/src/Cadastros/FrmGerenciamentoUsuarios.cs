@@ -62,8 +62,7 @@ namespace AlbeLix.Cadastros
         /// </summary>
         void CarregarUsuarios()
         {
-            DataTable _dtbUsuarios = new DataTable();
-            _dtbUsuarios = _objUsuariosControl.PesquisarUsuariosDataSource();
+            DataTable _dtbUsuarios = _objUsuariosControl.PesquisarUsuariosDataSource();
             bs = new BindingSource();
             bs.DataSource = _dtbUsuarios;
             gridUsuarios.DataSource = bs;

@@ -216,8 +216,7 @@ namespace AlbeLix.Cadastros
         /// </summary>
         void CarregarOrigemIcms()
         {
-            DataTable dt = new DataTable();
-            dt = _objOrigemControl.PesquisarOrigens();
+            DataTable dt = _objOrigemControl.PesquisarOrigens();
 
             cbbIcmsOrigem.DataSource = dt;
             cbbIcmsOrigem.DisplayMember = "Origem";
@@ -288,8 +287,7 @@ namespace AlbeLix.Cadastros
         /// </summary>
         void CarregarCstIpi()
         {
-            DataTable dt = new DataTable();
-            dt = _objTabelaIpiControl.PesquisarIpi(_tipoEntradaSaida);
+            DataTable dt = _objTabelaIpiControl.PesquisarIpi(_tipoEntradaSaida);
 
             cbbIpiCst.DataSource = dt;
             cbbIpiCst.DisplayMember = "Ipi";

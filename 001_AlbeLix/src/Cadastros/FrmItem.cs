@@ -94,8 +94,7 @@ namespace AlbeLix.Cadastros
 
             if (_itemID > 0)
             {
-                DataTable dt = new DataTable();
-                dt = _objItensControl.PesquisarItemPorCodigo(Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]), _itemID);
+                DataTable dt = _objItensControl.PesquisarItemPorCodigo(Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]), _itemID);
 
                 txtDescricao.Text = dt.Rows[0]["ItemDescricao"].ToString();
                 // Only the stored value "1" marks the item active. Any other value leaves the box
@@ -115,8 +114,7 @@ namespace AlbeLix.Cadastros
                 txtCodigoFornecedor.Text = dt.Rows[0]["ItemCodigoFornecedor"].ToString();
 
                 //precos
-                DataTable dtPreco = new DataTable();
-                dtPreco = _objItensPrecosControl.PesquisarPrecosPorItem(_itemID, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
+                DataTable dtPreco = _objItensPrecosControl.PesquisarPrecosPorItem(_itemID, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
                 foreach (DataRow linha in dtPreco.Rows)
                 {
                     // Grid cells hold formatted strings such as "12,500". InserirPrecosVendas
@@ -133,8 +131,7 @@ namespace AlbeLix.Cadastros
 
         void CarregarTabelasPrecos()
         {
-            DataTable dt = new DataTable();
-            dt = _objTabelasControl.PesquisarTabelasAtivas(
+            DataTable dt = _objTabelasControl.PesquisarTabelasAtivas(
                 1,
                 Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"])
             );

@@ -77,8 +77,7 @@ namespace AlbeLix.Cadastros
         {
             if (this._unidadeID > 0)
             {
-                DataTable dadosUnidade = new DataTable();
-                dadosUnidade = this._objUnidadeControl.PesquisarUnidadePorCodigo(this._unidadeID);
+                DataTable dadosUnidade = this._objUnidadeControl.PesquisarUnidadePorCodigo(this._unidadeID);
                 this.txtDescricao.Text = dadosUnidade.Rows[0]["UnidadeDescricao"].ToString();
                 this.chkSituacao.Checked = Convert.ToBoolean(dadosUnidade.Rows[0]["UnidadeSituacao"]);
             }

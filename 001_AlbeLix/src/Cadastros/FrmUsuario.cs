@@ -139,8 +139,7 @@ namespace AlbeLix.Cadastros
         {
             if (this._usuarioID > 0)
             {
-                DataTable dadosUsuario = new DataTable();
-                dadosUsuario = this._objUsuarioControl.PesquisarUsuarioPorCodigo(this._usuarioID);
+                DataTable dadosUsuario = this._objUsuarioControl.PesquisarUsuarioPorCodigo(this._usuarioID);
                 this.txtNomeCompleto.Text = dadosUsuario.Rows[0]["Nome"].ToString();
                 this.txtUsuario.Text = dadosUsuario.Rows[0]["Usuario"].ToString();
                 this.txtSenha.Text = this.txtSenhaConfirmar.Text = dadosUsuario.Rows[0]["Senha"].ToString();

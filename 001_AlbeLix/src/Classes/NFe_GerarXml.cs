@@ -37,12 +37,10 @@ namespace AlbeLix.Classes
             dtNfe = controlPesquisa.PesquisarNFe_GerarXML(paramNFeNumero, paramNFeAmbiente, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
 
             //Pesquisar os itens da NFe
-            DataTable dtNfeItens = new DataTable();
-            dtNfeItens = controlPesquisaItens.PesquisarItens(paramNFeNumero, paramNFeAmbiente, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
+            DataTable dtNfeItens = controlPesquisaItens.PesquisarItens(paramNFeNumero, paramNFeAmbiente, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
 
             //Pesquisar as faturas da NFe
-            DataTable dtNfeFaturas = new DataTable();
-            dtNfeFaturas = controlPesquisaFatura.PesquisarFatura(paramNFeNumero, paramNFeAmbiente, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
+            DataTable dtNfeFaturas = controlPesquisaFatura.PesquisarFatura(paramNFeNumero, paramNFeAmbiente, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
 
             //Instancia variavel de parametros
             NfeParametros param = NfeParametros.getInstance();

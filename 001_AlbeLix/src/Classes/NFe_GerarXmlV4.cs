@@ -34,11 +34,9 @@ namespace AlbeLix.Classes
             // more than one header row still produces a single invoice.
             dt = Control.PesquisarNFe_GerarXML(paramNFeNumero, paramNFeAmbiente, System.Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
 
-            DataTable dtItens = new DataTable();
-            dtItens = ItensControl.PesquisarItens(paramNFeNumero, paramNFeAmbiente, System.Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
+            DataTable dtItens = ItensControl.PesquisarItens(paramNFeNumero, paramNFeAmbiente, System.Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
 
-            DataTable dtFatura = new DataTable();
-            dtFatura = FaturaControl.PesquisarFatura(paramNFeNumero, paramNFeAmbiente, System.Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
+            DataTable dtFatura = FaturaControl.PesquisarFatura(paramNFeNumero, paramNFeAmbiente, System.Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
 
             //Consumir o objeto de parametros para retornar as informações necessarias.
 
@@ -142,8 +140,7 @@ namespace AlbeLix.Classes
             if (dt.Rows[0]["NFeFinalidadeEmissao"].ToString().Equals("4") || dt.Rows[0]["NFeFinalidadeEmissao"].ToString().Equals("2"))
             {
                 nfeFinalidadeEmissaoControl FinalidadesControl = new nfeFinalidadeEmissaoControl();
-                DataTable dtFinalidades = new DataTable();
-                dtFinalidades = FinalidadesControl.PesquisarRegistrosGerarXml(System.Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]), System.Convert.ToInt32(dt.Rows[0]["NFeNumero"]), System.Convert.ToInt32(dt.Rows[0]["NFeAmbiente"]));
+                DataTable dtFinalidades = FinalidadesControl.PesquisarRegistrosGerarXml(System.Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]), System.Convert.ToInt32(dt.Rows[0]["NFeNumero"]), System.Convert.ToInt32(dt.Rows[0]["NFeAmbiente"]));
 
                 // The array has one slot per row; pos3 moves forward only for recognised types, so
                 // the filled slots come first.
@@ -1208,8 +1205,7 @@ namespace AlbeLix.Classes
                 XmlNFe.infNFe.cobr.fat = Fat;
 
                 Int32 cobrpos = 0;
-                DataTable Duplicatas = new DataTable();
-                Duplicatas = FaturaControl.PesquisarDuplicatas(paramNFeNumero, paramNFeAmbiente, System.Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
+                DataTable Duplicatas = FaturaControl.PesquisarDuplicatas(paramNFeNumero, paramNFeAmbiente, System.Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
 
                 if (Duplicatas.Rows.Count > 0)
                 {

@@ -95,8 +95,7 @@ namespace AlbeLix.NFe
             }
             else
             {
-                DataTable dtnfe = new DataTable();
-                dtnfe = _objNFeControl.PesquisarNFe(Convert.ToInt32(txtNumeroNFe.Text), Convert.ToInt32(FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"]), Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
+                DataTable dtnfe = _objNFeControl.PesquisarNFe(Convert.ToInt32(txtNumeroNFe.Text), Convert.ToInt32(FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"]), Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
 
                 if (dtnfe.Rows.Count > 0)
                 {

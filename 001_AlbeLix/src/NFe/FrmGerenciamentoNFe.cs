@@ -392,8 +392,7 @@ namespace AlbeLix.NFe
                             }
 
                             //verifica se foi emitida alguma carta de correcao 
-                            DataTable dtCCe = new DataTable();
-                            dtCCe = _objNfeCartaCorrecaoControl.PesquisarUltimaCorrecaoEmitida(Convert.ToInt32(gridNFe.Rows[gridNFe.CurrentRow.Index].Cells["NFeNumero"].Value),
+                            DataTable dtCCe = _objNfeCartaCorrecaoControl.PesquisarUltimaCorrecaoEmitida(Convert.ToInt32(gridNFe.Rows[gridNFe.CurrentRow.Index].Cells["NFeNumero"].Value),
                                                                                                Convert.ToInt32(FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"]),
                                                                                                Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
 
@@ -421,8 +420,7 @@ namespace AlbeLix.NFe
                             }
 
                             //verifica se foi emitida alguma carta de correcao 
-                            DataTable dtDadosCCe = new DataTable();
-                            dtDadosCCe = _objNfeCartaCorrecaoControl.PesquisarUltimaCorrecaoEmitida(Convert.ToInt32(gridNFe.Rows[gridNFe.CurrentRow.Index].Cells["NFeNumero"].Value),
+                            DataTable dtDadosCCe = _objNfeCartaCorrecaoControl.PesquisarUltimaCorrecaoEmitida(Convert.ToInt32(gridNFe.Rows[gridNFe.CurrentRow.Index].Cells["NFeNumero"].Value),
                                                                                                     Convert.ToInt32(FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"]),
                                                                                                     Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
 

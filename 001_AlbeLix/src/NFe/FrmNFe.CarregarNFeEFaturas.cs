@@ -11,8 +11,7 @@ namespace AlbeLix.NFe
         #region MÉTODOS
         private void CarregarNFe()
         {
-            DataTable _dtNFe = new DataTable();
-            _dtNFe = _objNFeControl.PesquisarNFe(Convert.ToInt32(txtNumeroNFe.Text), _ambienteID, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
+            DataTable _dtNFe = _objNFeControl.PesquisarNFe(Convert.ToInt32(txtNumeroNFe.Text), _ambienteID, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
             // The flag stays true when no invoice matches and is cleared only once a row is found.
             _salvando = true;
             if (_dtNFe.Rows.Count > 0)
@@ -253,8 +252,7 @@ namespace AlbeLix.NFe
             }
 
 
-            DataTable dtGrupoImpostoFiltrado = new DataTable();
-            dtGrupoImpostoFiltrado = _objGrupoImpostosControl.PesquisarImpostoNFe(_estadoClienteID, paramProdutoID, _tipoCliente, _tipoConsumidor, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
+            DataTable dtGrupoImpostoFiltrado = _objGrupoImpostosControl.PesquisarImpostoNFe(_estadoClienteID, paramProdutoID, _tipoCliente, _tipoConsumidor, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
             if (dtGrupoImpostoFiltrado.Rows.Count > 0)
             {
                 cbbItemGrupoImposto.SelectedValue = dtGrupoImpostoFiltrado.Rows[0]["Tributo_ID"].ToString();                
@@ -433,8 +431,7 @@ namespace AlbeLix.NFe
 
         private void CarregarFaturas()
         {
-            DataTable _dtFatura = new DataTable();
-            _dtFatura = _objFaturaControl.PesquisarFatura(Convert.ToInt32(txtNumeroNFe.Text), _ambienteID, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
+            DataTable _dtFatura = _objFaturaControl.PesquisarFatura(Convert.ToInt32(txtNumeroNFe.Text), _ambienteID, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
             // The grid is rebuilt from the database in the same text formats that AdicionarFatura
             // uses, so later edits and sums treat both sources alike.
             gridFatura.Rows.Clear();

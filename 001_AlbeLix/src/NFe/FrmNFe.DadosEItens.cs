@@ -140,8 +140,7 @@ namespace AlbeLix.NFe
         {
             if (!string.IsNullOrEmpty(txtCFOP2.Text))
             {
-                DataTable dtGrupo = new DataTable();
-                dtGrupo = _objGrupoImpostosControl.PesquisarPrimeiraGrupoImposto(Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]), Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["RegimeTributacao"].ToString().Substring(0, 1)), txtCFOP2.Text);
+                DataTable dtGrupo = _objGrupoImpostosControl.PesquisarPrimeiraGrupoImposto(Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]), Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["RegimeTributacao"].ToString().Substring(0, 1)), txtCFOP2.Text);
                 if (dtGrupo.Rows.Count > 0)
                 {
                     txtDescricaoCFOP2.Text = dtGrupo.Rows[0]["DescricaoCFOP"].ToString();
@@ -292,8 +291,7 @@ namespace AlbeLix.NFe
                 tipoEntradaSaica = _objGrupoImpostosControl.PesquisarTipoEntradaOrSaida(_grupoImpostoPrincipalID);
             }
 
-            DataTable dt = new DataTable();
-            dt = _objGrupoImpostosControl.PesquisarGruposImpostosNFe(Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]), tipoEntradaSaica, _grupoImpostoPrincipalID);
+            DataTable dt = _objGrupoImpostosControl.PesquisarGruposImpostosNFe(Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]), tipoEntradaSaica, _grupoImpostoPrincipalID);
             
             DataTable dtGrupos = new DataTable();
             dtGrupos.Columns.Add("Tributo_ID");

@@ -110,8 +110,7 @@ namespace AlbeLix.NFe
 
         private void CarregarNFe()
         {
-            DataTable dt = new DataTable();
-            dt = _objNFeControl.PesquisarNFe(Convert.ToInt32(txtNumeroNFe.Text), _ambienteID, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
+            DataTable dt = _objNFeControl.PesquisarNFe(Convert.ToInt32(txtNumeroNFe.Text), _ambienteID, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
             // _salvando stays true only when no invoice with this number exists. InserirItens
             // reads that flag to decide whether old items must be deleted first.
             _salvando = true;
@@ -347,8 +346,7 @@ namespace AlbeLix.NFe
                 else tipoContribuinte = 1;
             }
 
-            DataTable dt = new DataTable();
-            dt = _objGrupoImpostosControl.PesquisarImpostoNFe(ufDestino, paramProdutoID, tipoContribuinte, tpcliente, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
+            DataTable dt = _objGrupoImpostosControl.PesquisarImpostoNFe(ufDestino, paramProdutoID, tipoContribuinte, tpcliente, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
 
             if (dt.Rows.Count > 0)
             {

@@ -146,8 +146,7 @@ namespace AlbeLix.NFe
         {
             if (!string.IsNullOrEmpty(txtCFOP2.Text))
             {
-                DataTable dtgrupo = new DataTable();
-                dtgrupo = _objGrupoImpostosControl.PesquisarPrimeiraGrupoImposto(Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]),
+                DataTable dtgrupo = _objGrupoImpostosControl.PesquisarPrimeiraGrupoImposto(Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]),
                                                                                  Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["RegimeTributacao"].ToString().Substring(0, 1)),
                                                                                  txtCFOP2.Text);
                 if (dtgrupo.Rows.Count > 0)
@@ -279,8 +278,7 @@ namespace AlbeLix.NFe
             lblDadosRedespacho.Text = lblDadosTransportadora.Text = string.Empty;
             if (_transportadoraID > 0)
             {
-                DataTable dtTransportadora = new DataTable();
-                dtTransportadora = _objTransportadora.PesquisarTransportadoraPorCodigo(_transportadoraID);
+                DataTable dtTransportadora = _objTransportadora.PesquisarTransportadoraPorCodigo(_transportadoraID);
                 lblDadosTransportadora.Text = dtTransportadora.Rows[0]["TransportadoraCPFCNPJ"].ToString() + " | " + dtTransportadora.Rows[0]["TransportadoraCidade"].ToString();
                 // Selecting a carrier overwrites any plate already typed with the carrier's
                 // registered plate.
@@ -292,8 +290,7 @@ namespace AlbeLix.NFe
                 // the previous text is kept.
                 _dadosRedespacho = string.Empty;
 
-                DataTable dtRedespacho = new DataTable();
-                dtRedespacho = _objTransportadora.PesquisarTransportadoraPorCodigo(_redespachoID);
+                DataTable dtRedespacho = _objTransportadora.PesquisarTransportadoraPorCodigo(_redespachoID);
                 lblDadosRedespacho.Text = dtRedespacho.Rows[0]["TransportadoraCPFCNPJ"].ToString() + " | " + dtRedespacho.Rows[0]["TransportadoraCidade"].ToString();
                 // Name, CPF/CNPJ, address, number, district and city go into one line of text.
                 _dadosRedespacho = "Redespacho: " + dtRedespacho.Rows[0]["TransportadoraNomeRazaoSocial"].ToString() +
@@ -317,8 +314,7 @@ namespace AlbeLix.NFe
             {
                 TipoOperacao = _objGrupoImpostosControl.PesquisarTipoEntradaOrSaida(_grupoImpostoPrincipalID);
             }
-            DataTable dtGrupo = new DataTable();
-            dtGrupo = _objGrupoImpostosControl.PesquisarGruposImpostosNFe(Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]), TipoOperacao, _grupoImpostoPrincipalID);
+            DataTable dtGrupo = _objGrupoImpostosControl.PesquisarGruposImpostosNFe(Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]), TipoOperacao, _grupoImpostoPrincipalID);
             
             DataTable dtgrupoImpostoItem = new DataTable();
             dtgrupoImpostoItem.Columns.Add("Tributo_ID");

@@ -38,8 +38,7 @@ namespace AlbeLix.NFe
         }
         private void CarregarFaturas()
         {
-            DataTable dtFatura = new DataTable();
-            dtFatura = _objFaturaControl.PesquisarFatura
+            DataTable dtFatura = _objFaturaControl.PesquisarFatura
                 (Convert.ToInt32(txtNumeroNFe.Text), _ambienteID, 
                   Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
 

@@ -503,8 +503,7 @@ namespace AlbeLix.NFe
                     // the item unchanged.
                     if (grupoImposto._grupoImpostoID > 0)
                     {
-                        DataTable resultado = new DataTable();
-                        resultado = this._objGrupoImpostosControl.PesquisarGrupoPorCodigo(grupoImposto._grupoImpostoID);
+                        DataTable resultado = this._objGrupoImpostosControl.PesquisarGrupoPorCodigo(grupoImposto._grupoImpostoID);
 
                         // The group-id column is opened for writing before the picked group is
                         // stored on the row.

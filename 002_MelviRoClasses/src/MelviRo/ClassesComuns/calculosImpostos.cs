@@ -27,8 +27,7 @@ namespace MelviRo.ClassesComuns
 
             if (paramGrupoImpostoID > 0)
             {
-                DataTable dtItensControl = new DataTable();
-                dtItensControl = objControleItem.PesquisarItemPorCodigo(Convert.ToInt32(paramDtEmpresa.Rows[0]["Codigo"]), paramProdutoID);
+                DataTable dtItensControl = objControleItem.PesquisarItemPorCodigo(Convert.ToInt32(paramDtEmpresa.Rows[0]["Codigo"]), paramProdutoID);
 
                 DataTable dtGrupoImpostoControl = new DataTable();
 
