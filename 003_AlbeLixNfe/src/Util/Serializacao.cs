@@ -77,16 +77,8 @@ namespace AlbeLix.Nfe.Util
                 XmlReader sr = XmlReader.Create(ms);
 
                 // On failure the deserialization error is passed on to the caller.
-                try
-                {
-                    //Efetua a deserialização do xml
-                    return serializer.Deserialize(sr);
-                }
-                catch
-                {
-                    //Em caso de erro repassa a exceção ao chamador
-                    throw;
-                }
+                //Efetua a deserialização do xml
+                return serializer.Deserialize(sr);
             }
         }
 

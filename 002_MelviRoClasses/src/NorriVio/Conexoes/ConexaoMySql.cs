@@ -95,16 +95,7 @@ namespace NorriVio.Conexoes
 
         public DataTable Consultar(string sql, int num)
         {
-            Regex pattern = new Regex("group by", RegexOptions.IgnoreCase);
-
-            if (pattern.IsMatch(sql))
-            {
-                sql = string.Format("{0} limit {1}", sql, num);
-            }
-            else
-            {
-                sql = string.Format("{0} limit {1}", sql, num);
-            }
+            sql = string.Format("{0} limit {1}", sql, num);
             return Consultar(sql);
         }
 
