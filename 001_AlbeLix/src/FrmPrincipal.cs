@@ -32,7 +32,7 @@ namespace AlbeLix
 
            // The same integra.png whose presence picks the icon becomes the centered background in
            // Load.
-           if(File.Exists(Application.StartupPath.ToString() + "\\integra.png"))
+           if(File.Exists(Application.StartupPath + "\\integra.png"))
             {
                 this.Icon = Properties.Resources.integra;
             }
@@ -79,11 +79,11 @@ namespace AlbeLix
         {
             try
             {
-                if (File.Exists(Application.StartupPath.ToString() + "\\integra.png"))
+                if (File.Exists(Application.StartupPath + "\\integra.png"))
                 {
                     // Image.FromFile keeps integra.png locked while the form uses it. Any load
                     // failure is swallowed and the designer background stays.
-                    this.BackgroundImage = Image.FromFile(Application.StartupPath.ToString() + "\\integra.png");
+                    this.BackgroundImage = Image.FromFile(Application.StartupPath + "\\integra.png");
                     this.BackgroundImageLayout = ImageLayout.Center;
                 }
             }
@@ -518,9 +518,9 @@ namespace AlbeLix
             // never duplicated. Lines without "INSERT" are skipped.
             if (dtPesquisa.Rows.Count.Equals(0))
             {
-                if (File.Exists(Application.StartupPath.ToString() + "\\AliquotaEstados.txt"))
+                if (File.Exists(Application.StartupPath + "\\AliquotaEstados.txt"))
                 {
-                    StreamReader str = new StreamReader(Application.StartupPath.ToString() + "\\AliquotaEstados.txt");
+                    StreamReader str = new StreamReader(Application.StartupPath + "\\AliquotaEstados.txt");
 
                     while (!str.EndOfStream)
                     {
@@ -557,9 +557,9 @@ namespace AlbeLix
                 }
             }
 
-            if (File.Exists(Application.StartupPath.ToString() + "\\IBPT.txt"))
+            if (File.Exists(Application.StartupPath + "\\IBPT.txt"))
             {
-                StreamReader str = new StreamReader(Application.StartupPath.ToString() + "\\IBPT.txt");
+                StreamReader str = new StreamReader(Application.StartupPath + "\\IBPT.txt");
 
                 while (!str.EndOfStream)
                 {

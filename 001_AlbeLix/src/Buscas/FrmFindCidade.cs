@@ -28,7 +28,7 @@ namespace AlbeLix.Buscas
         public FrmFindCidade()
         {
             this.InitializeComponent();
-            if (File.Exists(Application.StartupPath.ToString() + @"\integra.png"))
+            if (File.Exists(Application.StartupPath + @"\integra.png"))
             {
                 this.Icon = Resources.integra;
             }

@@ -29,7 +29,7 @@ namespace AlbeLix.Cadastros
         public FrmCFOP()
         {
             InitializeComponent();
-            if (File.Exists(Application.StartupPath.ToString() + @"\integra.png"))
+            if (File.Exists(Application.StartupPath + @"\integra.png"))
             {
                 this.Icon = Properties.Resources.integra;
             }

@@ -26,7 +26,7 @@ namespace AlbeLix.Cadastros
         public FrmCliente()
         {
             InitializeComponent();
-            if (File.Exists(Application.StartupPath.ToString() + @"\integra.png"))
+            if (File.Exists(Application.StartupPath + @"\integra.png"))
             {
                 this.Icon = Properties.Resources.integra;
             }

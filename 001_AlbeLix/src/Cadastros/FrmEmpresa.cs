@@ -45,7 +45,7 @@ namespace AlbeLix.Cadastros
         {
             InitializeComponent();
 
-            if (File.Exists(Application.StartupPath.ToString() + "\\integra.png"))
+            if (File.Exists(Application.StartupPath + "\\integra.png"))
             {
                 Icon = Properties.Resources.integra;
             }

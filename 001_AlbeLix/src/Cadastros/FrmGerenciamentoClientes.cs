@@ -13,7 +13,7 @@ namespace AlbeLix.Cadastros
         public FrmGerenciamentoClientes(Boolean paramPesquisaExterna)
         {
             InitializeComponent();
-            if (File.Exists(Application.StartupPath.ToString() + @"\integra.png"))
+            if (File.Exists(Application.StartupPath + @"\integra.png"))
             {
                 Icon = Properties.Resources.integra;
             }

@@ -23,7 +23,7 @@ namespace AlbeLix.Cadastros
         {
             InitializeComponent();
 
-            if (System.IO.File.Exists(Application.StartupPath.ToString() + "\\integra.png"))
+            if (System.IO.File.Exists(Application.StartupPath + "\\integra.png"))
             {
                 Icon = Properties.Resources.integra;
             }

@@ -37,7 +37,7 @@ namespace AlbeLix.Cadastros
         public FrmGerenciamentoGruposImpostos(bool paramPesquisaExterna)
         {
             InitializeComponent();
-            if (File.Exists(Application.StartupPath.ToString() + @"\integra.png"))
+            if (File.Exists(Application.StartupPath + @"\integra.png"))
             {
                 this.Icon = global::AlbeLix.Properties.Resources.integra;
             }

@@ -54,7 +54,7 @@ namespace AlbeLix.Cadastros
         {
             InitializeComponent();
             // The icon depends on whether integra.png sits in the startup folder.
-            if (File.Exists(Application.StartupPath.ToString() + "\\integra.png"))
+            if (File.Exists(Application.StartupPath + "\\integra.png"))
             {
                 Icon = Resources.integra;
             }

@@ -23,7 +23,7 @@ namespace AlbeLix.Cadastros
         public FrmGrupoItem()
         {
             InitializeComponent();
-            if (File.Exists(Application.StartupPath.ToString() + @"\integra.png"))
+            if (File.Exists(Application.StartupPath + @"\integra.png"))
             {
                 this.Icon = Properties.Resources.integra;
             }

@@ -73,7 +73,7 @@ namespace AlbeLix.Cadastros
         public FrmItem()
         {
             InitializeComponent();
-            if (System.IO.File.Exists(Application.StartupPath.ToString() + @"\integra.png"))
+            if (System.IO.File.Exists(Application.StartupPath + @"\integra.png"))
             {
                 this.Icon = AlbeLix.Properties.Resources.integra;
             }

@@ -25,7 +25,7 @@ namespace AlbeLix.Cadastros
         public FrmTransportadora()
         {
             InitializeComponent();
-            if (File.Exists(Application.StartupPath.ToString() + @"\integra.png"))
+            if (File.Exists(Application.StartupPath + @"\integra.png"))
             {
                 this.Icon = Properties.Resources.integra;
             }

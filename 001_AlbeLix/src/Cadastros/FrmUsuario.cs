@@ -30,7 +30,7 @@ namespace AlbeLix.Cadastros
         public FrmUsuario()
         {
             this.InitializeComponent();
-            if (File.Exists(Application.StartupPath.ToString() + @"\integra.png"))
+            if (File.Exists(Application.StartupPath + @"\integra.png"))
             {
                 this.Icon = Resources.integra;
             }

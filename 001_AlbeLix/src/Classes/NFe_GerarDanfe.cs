@@ -246,7 +246,7 @@ namespace AlbeLix.Classes
                     // For example, a CNPJ "12.345.678/0001-90" becomes "12345678000190". The
                     // environment folder follows the global configuration setting, not
                     // paramAmbiente, so the two can point to different environments.
-                    string arquivoPdf = Application.StartupPath.ToString() + "\\NFe_PDF\\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "")
+                    string arquivoPdf = Application.StartupPath + "\\NFe_PDF\\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "")
                                                                                             .Replace("-", "") + "\\" + ((FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"].ToString().Equals("2")) ? "homologacao" : "producao");
 
                     if (!System.IO.Directory.Exists(arquivoPdf))
@@ -359,8 +359,8 @@ namespace AlbeLix.Classes
                     CCe rptCCe = new CCe();
                     // This creates PDF_CCE, but the export below writes under CCe_PDF, which is
                     // created separately.
-                    if (!System.IO.Directory.Exists(Application.StartupPath.ToString() + "\\PDF_CCE"))
-                        System.IO.Directory.CreateDirectory(Application.StartupPath.ToString() + "\\PDF_CCE");
+                    if (!System.IO.Directory.Exists(Application.StartupPath + "\\PDF_CCE"))
+                        System.IO.Directory.CreateDirectory(Application.StartupPath + "\\PDF_CCE");
 
                     rptCCe.SetDataSource(dt);
 
@@ -372,7 +372,7 @@ namespace AlbeLix.Classes
                     // The folder pattern matches the invoice PDFs and is also driven by the global
                     // environment setting, not paramAmbiente. The company CNPJ comes from the
                     // logged-in company, not from paramEmpresaID.
-                    string arquivoPdf = Application.StartupPath.ToString() + "\\CCe_PDF\\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "")
+                    string arquivoPdf = Application.StartupPath + "\\CCe_PDF\\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "")
                                                                                         .Replace("-", "") + "\\" + ((FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"].ToString().Equals("2")) ? "homologacao" : "producao");
 
                     if (!System.IO.Directory.Exists(arquivoPdf))

@@ -274,7 +274,7 @@ namespace AlbeLix.Classes
             }
 
             //Verifica se é ambiente de produção ou homologação
-            if (dtNfe.Rows[0]["NFeAmbiente"].ToString().ToString().Equals("2"))
+            if (dtNfe.Rows[0]["NFeAmbiente"].ToString().Equals("2"))
                 nfe.infNFe.dest.xNome = "NF-E EMITIDA EM AMBIENTE DE HOMOLOGACAO - SEM VALOR FISCAL";
             else
                 nfe.infNFe.dest.xNome = !string.IsNullOrEmpty(dtNfe.Rows[0]["NFeClienteID"].ToString()) ? dtNfe.Rows[0]["ClienteNomeRazaoSocial"].ToString().Trim() : dtNfe.Rows[0]["FornecedorNomeRazaoSocial"].ToString().Trim();

@@ -257,7 +257,7 @@ namespace AlbeLix.Classes
 
             // In environment "2" the recipient name is replaced with the fixed homologation text,
             // whatever the client or supplier is called.
-            if (dt.Rows[0]["NFeAmbiente"].ToString().ToString().Equals("2"))
+            if (dt.Rows[0]["NFeAmbiente"].ToString().Equals("2"))
                 XmlNFe.infNFe.dest.xNome = "NF-E EMITIDA EM AMBIENTE DE HOMOLOGACAO - SEM VALOR FISCAL";
             else
                 XmlNFe.infNFe.dest.xNome = !string.IsNullOrEmpty(dt.Rows[0]["NFeClienteID"].ToString()) ? dt.Rows[0]["ClienteNomeRazaoSocial"].ToString().Trim() : dt.Rows[0]["FornecedorNomeRazaoSocial"].ToString().Trim();

@@ -88,7 +88,7 @@ namespace AlbeLix.Classes
                     }
 
                     //carregar a localizacao do pdf da nfe
-                    string pathPDF = Application.StartupPath.ToString() + @"\NFe_PDF\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "")
+                    string pathPDF = Application.StartupPath + @"\NFe_PDF\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "")
                         .Replace("-", "") + @"\" + (FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"].ToString().Equals("2") ? "homologacao" : "producao");
 
                     // The folder is created so the DANFE generator has a place to write; a missing
@@ -97,7 +97,7 @@ namespace AlbeLix.Classes
                         Directory.CreateDirectory(pathPDF);
 
                     //carregar a localizacao do xml de autorizacao da nfe
-                    string pathXml = Application.StartupPath.ToString() + @"\NFe_XML\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "")
+                    string pathXml = Application.StartupPath + @"\NFe_XML\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "")
                         .Replace("-", "") + @"\nfe\" + (FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"].ToString().Equals("2") ? "homologacao" : "producao")
                         + @"\" + Convert.ToDateTime(dtDadosNFe.Rows[0]["NFeDataEmissao"]).ToString("yyyy") + @"\" + Convert.ToDateTime(dtDadosNFe.Rows[0]["NFeDataEmissao"]).ToString("MM")
                         + @"\autorizadas\" + dtDadosNFe.Rows[0]["NFeChaveAcesso"].ToString() + "-procNfe.xml";
@@ -116,7 +116,7 @@ namespace AlbeLix.Classes
                     }
 
                     //carregar a localizacao do cancelamento da arquivo xml de autorizacao
-                    string pathXmlNfeCanceladaAutorizacao = Application.StartupPath.ToString() + @"\NFe_XML\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "")
+                    string pathXmlNfeCanceladaAutorizacao = Application.StartupPath + @"\NFe_XML\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "")
                         .Replace("-", "") + @"\nfe\" + (FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"].ToString().Equals("2") ? "homologacao" : "producao")
                         + @"\" + Convert.ToDateTime(dtDadosNFe.Rows[0]["NFeDataEmissao"]).ToString("yyyy") + @"\" + Convert.ToDateTime(dtDadosNFe.Rows[0]["NFeDataEmissao"]).ToString("MM")
                         + @"\canceladas\" + dtDadosNFe.Rows[0]["NFeChaveAcesso"].ToString() + "_110111-procEventoNFe.xml";
@@ -132,13 +132,13 @@ namespace AlbeLix.Classes
                 else
                 {
                     //carregar a localizacao do xml da cc-e autorizada
-                    string pathXmlCCeAutorizacao = Application.StartupPath.ToString() + @"\NFe_XML\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "")
+                    string pathXmlCCeAutorizacao = Application.StartupPath + @"\NFe_XML\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "")
                         .Replace("/", "").Replace("-", "") + @"\nfe\" + (FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"].ToString().Equals("2") ? "homologacao" : "producao")
                         + @"\" + Convert.ToDateTime(dtCartaCorrecaoNFe.Rows[0]["CCeDataAutorizacao"]).ToString("yyyy") + @"\"
                         + Convert.ToDateTime(dtCartaCorrecaoNFe.Rows[0]["CCeDataAutorizacao"]).ToString("MM") + @"\cc_e\" + dtDadosNFe.Rows[0]["NFeChaveAcesso"].ToString() + "_110110-procEventoNFe.xml";
 
                     //carregar a localizacao do pdf da cc-e
-                    string pathPDF_CCe = Application.StartupPath.ToString() + @"\CCe_PDF\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").
+                    string pathPDF_CCe = Application.StartupPath + @"\CCe_PDF\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").
                         Replace("/", "").Replace("-", "") + @"\" + (FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"].ToString().Equals("2") ? "homologacao" : "producao");
 
                     pathPDF_CCe = pathPDF_CCe + @"\CCe" + dtDadosNFe.Rows[0]["NFeChaveAcesso"].ToString() + ".pdf";

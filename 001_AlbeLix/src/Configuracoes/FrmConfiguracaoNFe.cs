@@ -22,7 +22,7 @@ namespace AlbeLix.Configuracoes
         public FrmConfiguracaoNFe()
         {
             InitializeComponent();
-            if (File.Exists(Application.StartupPath.ToString() + @"\integra.png"))
+            if (File.Exists(Application.StartupPath + @"\integra.png"))
             {
                 this.Icon = Properties.Resources.integra;
             }

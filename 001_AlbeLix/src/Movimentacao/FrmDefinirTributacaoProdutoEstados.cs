@@ -34,7 +34,7 @@ namespace AlbeLix.Movimentacao
             InitializeComponent();
 
             // The icon depends on whether integra.png sits in the application's startup folder.
-            if (File.Exists(Application.StartupPath.ToString() + "\\integra.png"))
+            if (File.Exists(Application.StartupPath + "\\integra.png"))
             {
                 this.Icon = Resources.integra;
             }

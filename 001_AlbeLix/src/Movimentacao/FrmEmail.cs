@@ -33,7 +33,7 @@ namespace AlbeLix.Movimentacao
 
             #region Seta o ícone do windows form
 
-            if (File.Exists(Application.StartupPath.ToString() + "\\integra.png"))
+            if (File.Exists(Application.StartupPath + "\\integra.png"))
             {
                 this.Icon = AlbeLix.Properties.Resources.integra;
             }

@@ -30,7 +30,7 @@ namespace AlbeLix.NFe
             InitializeComponent();
 
             // The file only decides which embedded icon is used; its contents are never read.
-            if (System.IO.File.Exists(Application.StartupPath.ToString() + @"\" + "integra.png"))
+            if (System.IO.File.Exists(Application.StartupPath + @"\" + "integra.png"))
             {
                  this.Icon = AlbeLix.Properties.Resources.integra;
             }

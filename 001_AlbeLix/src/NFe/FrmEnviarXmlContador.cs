@@ -30,7 +30,7 @@ namespace AlbeLix.NFe
 
             // An integra.png file in the startup folder selects the integra icon. Otherwise the
             // default icon is used.
-            if (File.Exists(Application.StartupPath.ToString() + "\\integra.png"))
+            if (File.Exists(Application.StartupPath + "\\integra.png"))
             {
                 this.Icon = AlbeLix.Properties.Resources.integra;
             }
@@ -117,13 +117,13 @@ namespace AlbeLix.NFe
                 // The zip is saved into this folder, so it must exist before zip.Save. The CNPJ
                 // loses '.', '/' and '-', so "12.345.678/0001-90" becomes "12345678000190".
                 // Environment "2" maps to homologacao and any other value to producao.
-                if (!Directory.Exists(Application.StartupPath.ToString() + "\\BackupXML\\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "").Replace("-", "") + "\\" + (FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"].ToString().Equals("2") ? "homologacao" : "producao")))
-                    Directory.CreateDirectory(Application.StartupPath.ToString() + "\\BackupXML\\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "").Replace("-", "") + "\\" + (FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"].ToString().Equals("2") ? "homologacao" : "producao"));
+                if (!Directory.Exists(Application.StartupPath + "\\BackupXML\\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "").Replace("-", "") + "\\" + (FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"].ToString().Equals("2") ? "homologacao" : "producao")))
+                    Directory.CreateDirectory(Application.StartupPath + "\\BackupXML\\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "").Replace("-", "") + "\\" + (FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"].ToString().Equals("2") ? "homologacao" : "producao"));
 
                 // The folder is NFe_XML\<CNPJ digits>\nfe\<homologacao|producao>\<yyyy>\<MM>. The
                 // month comes from parsing the combo text back with Convert.ToDateTime, so the
                 // text must stay parseable in the current culture.
-                string pathXMLs = Application.StartupPath.ToString() + "\\NFe_XML\\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "").Replace("-", "") + "\\nfe\\" + (FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"].ToString().Equals("2") ? "homologacao" : "producao") + "\\" + Convert.ToDateTime(cbbMesAno.Text).ToString("yyyy") + "\\" + Convert.ToDateTime(cbbMesAno.Text).ToString("MM");
+                string pathXMLs = Application.StartupPath + "\\NFe_XML\\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "").Replace("-", "") + "\\nfe\\" + (FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"].ToString().Equals("2") ? "homologacao" : "producao") + "\\" + Convert.ToDateTime(cbbMesAno.Text).ToString("yyyy") + "\\" + Convert.ToDateTime(cbbMesAno.Text).ToString("MM");
 
                 if (Directory.Exists(pathXMLs))
                 {
@@ -142,7 +142,7 @@ namespace AlbeLix.NFe
                 {
                     // The name is built only from month name and year, so sending the same month
                     // again targets the same path.
-                    fileName = Application.StartupPath.ToString() + "\\BackupXML\\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "").Replace("-", "") + "\\" + (FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"].ToString().Equals("2") ? "homologacao" : "producao") + "\\"+ Convert.ToDateTime(cbbMesAno.Text).ToString("MMMM-yyyy") +".zip";
+                    fileName = Application.StartupPath + "\\BackupXML\\" + FrmPrincipal.dtEmpresaLogada.Rows[0]["CNPJ"].ToString().Replace(".", "").Replace("/", "").Replace("-", "") + "\\" + (FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"].ToString().Equals("2") ? "homologacao" : "producao") + "\\"+ Convert.ToDateTime(cbbMesAno.Text).ToString("MMMM-yyyy") +".zip";
                     zip.Save(fileName);
                     // Stays disabled while the worker runs. RunWorkerCompleted enables it again.
                     btnEnviar.Enabled = false;

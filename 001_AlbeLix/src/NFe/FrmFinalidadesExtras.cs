@@ -59,7 +59,7 @@ namespace AlbeLix.NFe
             InitializeComponent();
 
             // The icon depends only on whether integra.png sits in the startup folder.
-            if (File.Exists(Application.StartupPath.ToString() + "\\integra.png"))
+            if (File.Exists(Application.StartupPath + "\\integra.png"))
                 Icon = global::AlbeLix.Properties.Resources.integra;
             else
                 Icon = global::AlbeLix.Properties.Resources.play_favicon;

@@ -36,7 +36,7 @@ namespace AlbeLix.NFe
             InitializeComponent();
 
             //icone
-            if (System.IO.File.Exists(Application.StartupPath.ToString() + "\\integra.png") == true)
+            if (System.IO.File.Exists(Application.StartupPath + "\\integra.png") == true)
             {
                 this.Icon = global::AlbeLix.Properties.Resources.integra;
             }

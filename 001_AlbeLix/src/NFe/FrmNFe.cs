@@ -297,7 +297,7 @@ namespace AlbeLix.NFe
 
             // The icon depends on whether integra.png exists in the startup folder; otherwise the
             // default icon is used.
-            if (System.IO.File.Exists(Application.StartupPath.ToString() + "\\integra.png")) { Icon = Properties.Resources.integra; }
+            if (System.IO.File.Exists(Application.StartupPath + "\\integra.png")) { Icon = Properties.Resources.integra; }
             else { Icon = Properties.Resources.play_favicon; }
         }
         #endregion

@@ -306,7 +306,7 @@ namespace AlbeLix.NFe
             // if the list were empty, this would throw.
             cbbFormaPagamento.SelectedIndex = 0;
 
-            if (System.IO.File.Exists(Application.StartupPath.ToString() + @"\integra.png"))
+            if (System.IO.File.Exists(Application.StartupPath + @"\integra.png"))
             {
                 this.Icon = AlbeLix.Properties.Resources.integra;
             }

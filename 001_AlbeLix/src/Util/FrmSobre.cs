@@ -14,7 +14,7 @@ namespace AlbeLix.Util
         {
             InitializeComponent();
 
-            if (File.Exists(Application.StartupPath.ToString() + "\\integra.png"))
+            if (File.Exists(Application.StartupPath + "\\integra.png"))
             {
                 Icon = Properties.Resources.integra;
             }

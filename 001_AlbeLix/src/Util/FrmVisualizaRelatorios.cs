@@ -13,7 +13,7 @@ namespace AlbeLix.Util
 
             #region Seta o ícone do windows form
 
-            if (File.Exists(Application.StartupPath.ToString() + "\\integra.png"))
+            if (File.Exists(Application.StartupPath + "\\integra.png"))
             {
                 this.Icon = AlbeLix.Properties.Resources.integra;
             }

@@ -51,7 +51,7 @@ namespace DorviTro
                         FileDownloader downloader = new FileDownloader();
                         downloader.DownloadComplete += downloader_DownloadedComplete;
                         downloader.ProgressChanged += downloader_ProgressChanged;
-                        downloader.Download(string.Format(path), Application.StartupPath.ToString());
+                        downloader.Download(string.Format(path), Application.StartupPath);
                     }
                     catch (Exception ex)
                     {
@@ -61,13 +61,13 @@ namespace DorviTro
                     }
                     #endregion
 
-                    result = File.Exists(Application.StartupPath.ToString() + "//" + arquivo);
+                    result = File.Exists(Application.StartupPath + "//" + arquivo);
                     if (result)
                     {                       
                         #region Deletar Arquivos
                         if (System.IO.Directory.Exists(Application.StartupPath + @"\updateAlbeLix"))
                         {
-                            System.IO.DirectoryInfo dirInfo = new System.IO.DirectoryInfo(Application.StartupPath.ToString() + @"\updateAlbeLix");
+                            System.IO.DirectoryInfo dirInfo = new System.IO.DirectoryInfo(Application.StartupPath + @"\updateAlbeLix");
                             System.IO.FileInfo[] filesInfo = dirInfo.GetFiles("*", System.IO.SearchOption.AllDirectories);
 
                             foreach (System.IO.FileInfo fileInfo in filesInfo)
@@ -107,17 +107,17 @@ namespace DorviTro
 
                             Directory.CreateDirectory(Application.StartupPath + @"\Atualizacoes\" + nomeBackup);
 
-                            if (File.Exists(Application.StartupPath.ToString() + @"\AlbeLix.exe"))
-                                File.Copy(Application.StartupPath.ToString() + @"\AlbeLix.exe", Application.StartupPath.ToString() + @"\Atualizacoes\" + nomeBackup + @"\AlbeLix.exe");
+                            if (File.Exists(Application.StartupPath + @"\AlbeLix.exe"))
+                                File.Copy(Application.StartupPath + @"\AlbeLix.exe", Application.StartupPath + @"\Atualizacoes\" + nomeBackup + @"\AlbeLix.exe");
 
-                            if (File.Exists(Application.StartupPath.ToString() + @"\GarbeTra.dll"))
-                                File.Copy(Application.StartupPath.ToString() + @"\GarbeTra.dll", Application.StartupPath.ToString() + @"\Atualizacoes\" + nomeBackup + @"\GarbeTra.dll");
+                            if (File.Exists(Application.StartupPath + @"\GarbeTra.dll"))
+                                File.Copy(Application.StartupPath + @"\GarbeTra.dll", Application.StartupPath + @"\Atualizacoes\" + nomeBackup + @"\GarbeTra.dll");
 
-                            if (File.Exists(Application.StartupPath.ToString() + @"\AlteracoesDB.txt"))
-                                File.Copy(Application.StartupPath.ToString() + @"\AlteracoesDB.txt", Application.StartupPath.ToString() + @"\Atualizacoes\" + nomeBackup + @"\AlteracoesDB.txt");
+                            if (File.Exists(Application.StartupPath + @"\AlteracoesDB.txt"))
+                                File.Copy(Application.StartupPath + @"\AlteracoesDB.txt", Application.StartupPath + @"\Atualizacoes\" + nomeBackup + @"\AlteracoesDB.txt");
 
-                            if (File.Exists(Application.StartupPath.ToString() + @"\MelviRo.dll"))
-                                File.Copy(Application.StartupPath.ToString() + @"\MelviRo.dll", Application.StartupPath.ToString() + @"\Atualizacoes\" + nomeBackup + @"\MelviRo.dll");
+                            if (File.Exists(Application.StartupPath + @"\MelviRo.dll"))
+                                File.Copy(Application.StartupPath + @"\MelviRo.dll", Application.StartupPath + @"\Atualizacoes\" + nomeBackup + @"\MelviRo.dll");
                         }
                         catch (Exception)
                         {
@@ -126,15 +126,15 @@ namespace DorviTro
                         #endregion
 
                         #region Descompactar arquivo
-                        ZipFile myZip = ZipFile.Read(Application.StartupPath.ToString() + "\\" + arquivo);
+                        ZipFile myZip = ZipFile.Read(Application.StartupPath + "\\" + arquivo);
 
                         foreach (ZipEntry file in myZip)
                         {
-                            file.Extract(Application.StartupPath.ToString(), ExtractExistingFileAction.OverwriteSilently);
+                            file.Extract(Application.StartupPath, ExtractExistingFileAction.OverwriteSilently);
                         }
 
                         myZip.Dispose();
-                        File.Delete(Application.StartupPath.ToString() + "\\" + arquivo);
+                        File.Delete(Application.StartupPath + "\\" + arquivo);
                         #endregion
 
                         #region Alterações do banco de dados
@@ -142,9 +142,9 @@ namespace DorviTro
                         {
                             string data = string.Empty;
 
-                            if (File.Exists(Application.StartupPath.ToString() + @"\updateAlbeLix\AlteracoesDB.txt"))
+                            if (File.Exists(Application.StartupPath + @"\updateAlbeLix\AlteracoesDB.txt"))
                             {
-                                string fullPath = string.Format("{0}{1}", Application.StartupPath.ToString() + @"\updateAlbeLix\", "AlteracoesDB.txt");
+                                string fullPath = string.Format("{0}{1}", Application.StartupPath + @"\updateAlbeLix\", "AlteracoesDB.txt");
                                 StreamReader objReader = new StreamReader(fullPath);
                                 string sLine = objReader.ReadToEnd().Replace("\r\n", "");
 
@@ -185,14 +185,14 @@ namespace DorviTro
                         #region Atualizando arquivos
                         try
                         {
-                            DirectoryInfo dirInfo = new DirectoryInfo(Application.StartupPath.ToString() + @"\updateAlbeLix");
+                            DirectoryInfo dirInfo = new DirectoryInfo(Application.StartupPath + @"\updateAlbeLix");
                             FileInfo[] filesInfo = dirInfo.GetFiles("*", SearchOption.AllDirectories);
 
                             foreach (FileInfo fileInfo in filesInfo)
                             {
                                 try
                                 {
-                                    fileInfo.CopyTo(Application.StartupPath.ToString() + @"\" + fileInfo.Name, true);
+                                    fileInfo.CopyTo(Application.StartupPath + @"\" + fileInfo.Name, true);
                                 }
                                 catch (Exception ex)
                                 {
