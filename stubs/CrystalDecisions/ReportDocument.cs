@@ -39,7 +39,6 @@ namespace CrystalDecisions.CrystalReports.Engine
 
         public void SetParameterValue(string name, object val)
         {
-            _parametros.RemoveAll(p => p.StartsWith(name + ": "));
             _parametros.Add(name + ": " + Convert.ToString(val));
         }
 
