@@ -55,13 +55,13 @@ namespace AlbeLix.Tests
         }
 
         /// <summary>
-        /// Runs the monitor's search as Filtrar does (the worker's two handlers), for a client or all (0).
+        /// Runs the monitor's search through its Filtrar button and worker, for a client or all (0).
         /// </summary>
         static DataGridView Filtrar(FrmGerenciamentoNFe tela, int clienteID)
         {
             typeof(FrmGerenciamentoNFe).GetField("DestinoID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tela, clienteID);
-            Dialogos.Chamar(tela, "threadCarregarNfe_DoWork", tela, null);
-            Dialogos.Chamar(tela, "threadCarregarNfe_RunWorkerCompleted", tela, new System.ComponentModel.RunWorkerCompletedEventArgs(null, null, false));
+            Dialogos.Chamar(tela, "btnFiltrar_Click", tela, EventArgs.Empty);
+            Esperar(tela, "threadCarregarNfe");
             return (DataGridView)Campo(tela, "gridNFe");
         }
 

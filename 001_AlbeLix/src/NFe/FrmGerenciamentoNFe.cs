@@ -84,21 +84,23 @@ namespace AlbeLix.NFe
             // while every item starts with a single digit.
             _situacao = Convert.ToInt32(cbbSituacao.Text.Substring(0, 1));
             // If a load is already running, the click is ignored. The hidden button normally
-            // prevents that.
+            // prevents that. The filter boxes are read here, on the form's thread, and handed to
+            // the worker.
             if (!threadCarregarNfe.IsBusy)
-                threadCarregarNfe.RunWorkerAsync();
+                threadCarregarNfe.RunWorkerAsync(new object[] { txtNumeroNFe.Text, rbtCliente.Checked, rbtFornecedor.Checked, dtpDataInicial.Value, dtpDataFinal.Value });
         }
 
         //executa a thread que carregar a lista de NFe's 
         private void threadCarregarNfe_DoWork(object sender, DoWorkEventArgs e)
         {
             dtNFe = new DataTable();
+            object[] filtro = (object[])e.Argument;
             // An empty number box means 0, which the search takes as no number filter. DestinoID
             // goes to the client argument or the supplier argument depending on which box is
             // checked, and the other argument gets 0.
-            dtNFe = _objNfeControl.PesquisarNFeDataSourceNova(!String.IsNullOrEmpty(txtNumeroNFe.Text) == true ?
-            Convert.ToInt32(txtNumeroNFe.Text) : 0, rbtCliente.Checked == true ? DestinoID : 0, rbtFornecedor.Checked == true ? DestinoID : 0,
-            dtpDataInicial.Value, dtpDataFinal.Value, _situacao,
+            dtNFe = _objNfeControl.PesquisarNFeDataSourceNova(!String.IsNullOrEmpty((string)filtro[0]) == true ?
+            Convert.ToInt32(filtro[0]) : 0, (bool)filtro[1] == true ? DestinoID : 0, (bool)filtro[2] == true ? DestinoID : 0,
+            (DateTime)filtro[3], (DateTime)filtro[4], _situacao,
             Convert.ToInt32(FrmPrincipal.dtConfiguracao.Rows[0]["ConfiguracaoAmbiente"]), varEmpresaLogada);
         }
 
@@ -449,8 +451,9 @@ namespace AlbeLix.NFe
                     // returns to its prompt.
                     cbbOpcoes.SelectedIndex = 0;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show("Erro : " + ex.Message, "Informação do sistema", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     cbbOpcoes.Enabled = true;
                     cbbOpcoes.Refresh();
                     cbbOpcoes.SelectedIndex = 0;
