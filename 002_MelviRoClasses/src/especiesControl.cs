@@ -73,14 +73,13 @@ namespace MelviRo.Classes
         /// <summary>
         /// Método responsável em pesquisar espécies e retornar todos os dados em um DataTable.
         /// </summary> 
-        public DataTable PesquisarEspeciesDataSource()
+        public DataTable PesquisarEspeciesDataSource(int paramEmpresaID)
         {
             DataTable objResultado = new DataTable();
 
-            // There is no format placeholder and no company value, so the WHERE tests only whether
-            // EspecieEmpresaID is nonzero, across all companies.
+            // Only the species of the given company are listed.
             objResultado = objConexao.Consultar(string.Format("SELECT E.EspecieID, E.EspecieDescricao " +
-                                                              "FROM Especies E WHERE E.EspecieEmpresaID "
+                                                              "FROM Especies E WHERE E.EspecieEmpresaID = {0} ", paramEmpresaID
                                                               ));
             return objResultado;
         }

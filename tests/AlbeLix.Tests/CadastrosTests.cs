@@ -42,7 +42,7 @@ namespace AlbeLix.Tests
             string[] condicoes = { "Clientes.ClienteEmpresaID", "Fornecedores.FornecedorEmpresaID", "Transportadoras.TransportadoraEmpresaID",
                 "GruposItens.GrupoEmpresaID", "TabelasPrecos.TabelaEmpresaID", "Especies.EspecieEmpresaID", "Itens.ItemEmpresaID",
                 "ItensPrecosVendas.PrecoEmpresaID", "Tributacao_GrupoImposto.Tributo_EmpresaID", "Tributacao_AtribuicaoImpostos.Tributacao_EmpresaID",
-                "Configuracoes.ConfiguracaoEmpresaID", "UnidadesMedidas.UnidadeDescricao LIKE @t5", "Usuarios.Usuario LIKE @t5", "ItensNcmSubstituicaoTributaria.STNcm = @ncm" };
+                "Configuracoes.ConfiguracaoEmpresaID", "Especies.EspecieDescricao LIKE @t5", "UnidadesMedidas.UnidadeDescricao LIKE @t5", "Usuarios.Usuario LIKE @t5", "ItensNcmSubstituicaoTributaria.STNcm = @ncm" };
             using (var con = new MySqlConnection(ConfigurationManager.ConnectionStrings["AlbeLixConnection"].ConnectionString))
             {
                 con.Open();
@@ -129,8 +129,10 @@ namespace AlbeLix.Tests
                 new object[] { (Func<Form>)(() => new FrmGrupoItem()), "_grupoID", (Func<DataTable>)(() => new gruposItensControl().PesquisarGruposDataSource(Empresa)), "Grupo" },
                 new object[] { (Func<Form>)(() => new FrmUnidadeMedida()), "_unidadeID", (Func<DataTable>)(() => new unidadesMedidasControl().PesquisarUnidadesDataSource()), "Unidade" },
                 new object[] { (Func<Form>)(() => new FrmTabelaPreco()), "_tabelaID", (Func<DataTable>)(() => new tabelasPrecosControl().PesquisarTabelasDataSource(Empresa)), "Tabela" },
-                new object[] { (Func<Form>)(() => new FrmEspecie()), "_especieID", (Func<DataTable>)(() => new especiesControl().PesquisarEspeciesDataSource()), "Especie" },
+                new object[] { (Func<Form>)(() => new FrmEspecie()), "_especieID", (Func<DataTable>)(() => new especiesControl().PesquisarEspeciesDataSource(Empresa)), "Especie" },
             };
+            // A species of another company with the same name is not in this company's list.
+            new especiesControl().Inserir(new especiesInfo { EspecieDescricao = "T5 A", EspecieSituacao = true, EspecieEmpresaID = Empresa + 1 });
             foreach (object[] c in casos)
             {
                 var novo = (Func<Form>)c[0];

@@ -39,7 +39,7 @@ namespace AlbeLix.Cadastros
 
         private void CarregarEspecies()
         {
-            DataTable dtbEspecies = _objEspecieControl.PesquisarEspeciesDataSource();
+            DataTable dtbEspecies = _objEspecieControl.PesquisarEspeciesDataSource(Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
 
             this.bs = new BindingSource();
             bs.DataSource = dtbEspecies;
