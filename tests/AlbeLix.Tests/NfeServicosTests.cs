@@ -52,6 +52,17 @@ namespace AlbeLix.Tests
         }
 
         [Fact]
+        public void VerificarRetornoV4_de_lote_nao_localizado_guarda_os_arquivos_do_lote()
+        {
+            NfeTestes.Configurar(NfeUfEnum.SP);
+            N4.TNFe nfe = NfeTestes.AssinadaV4();
+            string recibo = "35" + DateTime.Now.ToString("yyMMddHHmmssfff");
+            NfeRetAutorizacaoRetorno retorno = servico.verificarRetornoV4(recibo, nfe);
+            Assert.True(retorno.LoteNaoLocalizado, retorno.CodigoStatus);
+            Assert.True(File.Exists(NfeTestes.Arquivo(DiretorioEnum.LOTES_EM_PROCESSAMENTO, recibo + "\\" + nfe.infNFe.Id.Substring(3) + "-nfe.xml")));
+        }
+
+        [Fact]
         public void Autorizar_e_verificarRetorno_310_autorizam_a_nota()
         {
             NfeTestes.Configurar(NfeUfEnum.RS);

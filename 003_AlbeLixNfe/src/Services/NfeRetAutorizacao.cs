@@ -152,14 +152,14 @@ namespace AlbeLix.Nfe.Services
                 }
             }
 
-            // This cleanup runs whatever cStat was returned. The receipt file and the pending
-            // batch folder are removed on every call that gets this far.
-            if (System.IO.File.Exists(arquivoReciboProcessamento))
+            // The receipt file and the pending batch folder are removed unless the batch is still
+            // being processed (105) or was not found (106); then they stay for the next check.
+            if (!result.LoteEmProcessamento && !result.LoteNaoLocalizado && System.IO.File.Exists(arquivoReciboProcessamento))
             {
                 System.IO.File.Delete(arquivoReciboProcessamento);
             }
 
-            if (System.IO.Directory.Exists(diretorioOrigem))
+            if (!result.LoteEmProcessamento && !result.LoteNaoLocalizado && System.IO.Directory.Exists(diretorioOrigem))
             {
                 // This is a recursive delete, so everything left under the receipt folder is
                 // removed along with it.
@@ -295,13 +295,13 @@ namespace AlbeLix.Nfe.Services
                 }
             }
 
-            // This cleanup runs regardless of the returned status.
-            if (System.IO.File.Exists(arquivoReciboProcessamento))
+            // As in the 3.10 path, the pending files stay while the batch is 105 or 106.
+            if (!result.LoteEmProcessamento && !result.LoteNaoLocalizado && System.IO.File.Exists(arquivoReciboProcessamento))
             {
                 System.IO.File.Delete(arquivoReciboProcessamento);
             }
 
-            if (System.IO.Directory.Exists(diretorioOrigem))
+            if (!result.LoteEmProcessamento && !result.LoteNaoLocalizado && System.IO.Directory.Exists(diretorioOrigem))
             {
                 System.IO.Directory.Delete(diretorioOrigem, true);
             }
