@@ -492,9 +492,9 @@ namespace AlbeLix
             // The title uses NomeFantasia and falls back to RazaoSocial when it is empty.
             this.Text = "Empresa Logada: " + (!string.IsNullOrEmpty(dtEmpresaLogada.Rows[0]["NomeFantasia"].ToString()) ? dtEmpresaLogada.Rows[0]["NomeFantasia"].ToString() : dtEmpresaLogada.Rows[0]["RazaoSocial"].ToString()) + "  |  CNPJ: " + dtEmpresaLogada.Rows[0]["CNPJ"].ToString();
 
-            // The regime comes from the first character of RazaoSocial: "1..." gives 1 and
-            // anything else gives 2. An empty RazaoSocial makes Substring(0, 1) throw here.
-            if (dtEmpresaLogada.Rows[0]["RazaoSocial"].ToString().Substring(0, 1).Equals("1"))
+            // The regime comes from the first character of RegimeTributacao: "1..." gives 1 and
+            // anything else gives 2. An empty RegimeTributacao makes Substring(0, 1) throw here.
+            if (dtEmpresaLogada.Rows[0]["RegimeTributacao"].ToString().Substring(0, 1).Equals("1"))
                 _RegimeTributacaoEmpresa = 1;
             else
                 _RegimeTributacaoEmpresa = 2;
