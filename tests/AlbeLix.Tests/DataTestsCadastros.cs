@@ -38,6 +38,15 @@ namespace AlbeLix.Tests
         }
 
         [Fact]
+        public void GetLastId_DeTabelaVaziaEhZero()
+        {
+            var conexao = new Conexao("AlbeLixConnection");
+            conexao.Executar("CREATE TABLE IF NOT EXISTS TesteVazia (TesteID INT)");
+            try { Assert.Equal(0, conexao.GetLastId("TesteVazia", "TesteID")); }
+            finally { conexao.Executar("DROP TABLE TesteVazia"); }
+        }
+
+        [Fact]
         public void ClsPadrao_ValidaGtinECryptografiaVoltaAoTexto()
         {
             Assert.True(clsPadrao.ValidaCodigoGTIN("7891000100103"));

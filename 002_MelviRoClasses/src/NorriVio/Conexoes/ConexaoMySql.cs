@@ -159,7 +159,7 @@ namespace NorriVio.Conexoes
 
         public int GetLastId(string tablename, string fieldname)
         {
-            string sql = string.Format("SELECT MAX({0}) FROM {1};", fieldname, tablename);
+            string sql = string.Format("SELECT COALESCE(MAX({0}), 0) FROM {1};", fieldname, tablename);
             return Convert.ToInt32(Consultar(sql).Rows[0][0]);
         }
 
