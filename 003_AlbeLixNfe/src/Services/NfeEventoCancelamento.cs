@@ -109,9 +109,9 @@ namespace AlbeLix.Nfe.Services
                     procEvento.evento = envEvento.evento[0];
                     procEvento.retEvento = tRetEvento;
 
-                    // The access key holds the state code at positions 2–3 and the two-digit year
-                    // at 0–1, so a key starting "3519" gives folder state 35 and year 2019. A key
-                    // that is too short or not numeric throws here.
+                    // The access key holds the two-digit year at positions 2–3 and the month at
+                    // 4–5, so a key starting "351903" gives the folder of March 2019 (the month
+                    // goes to getDiretorio's mes). A key that is too short or not numeric throws here.
                     var uf = Int32.Parse(chaveNfe.Substring(4, 2));
                     var ano = Int32.Parse(chaveNfe.Substring(2, 2));
                     ano = ano + 2000;
