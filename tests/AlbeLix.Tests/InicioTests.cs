@@ -25,7 +25,7 @@ namespace AlbeLix.Tests
         public InicioTests()
         {
             Limpar();
-            Executar("AlbeLixConnection", "INSERT INTO Empresas (Codigo, RazaoSocial, NomeFantasia, CNPJ, Cidade) VALUES (@e, 'INICIO TESTE LTDA', 'INICIO TESTE', @c, 3550308)");
+            Executar("AlbeLixConnection", "INSERT INTO Empresas (Codigo, RazaoSocial, NomeFantasia, CNPJ, Cidade, RegimeTributacao) VALUES (@e, 'INICIO TESTE LTDA', 'INICIO TESTE', @c, 3550308, '1 - Simples Nacional')");
             FrmPrincipal.dtUsuarioLogado = FrmPrincipal.dtEmpresaLogada = null;
         }
 
@@ -93,6 +93,12 @@ namespace AlbeLix.Tests
             Assert.Empty(mensagens);
             Assert.Equal("ADMINISTRADOR", FrmPrincipal.dtUsuarioLogado.Rows[0]["Nome"]);
             Assert.Equal(Empresa, Convert.ToInt32(FrmPrincipal.dtEmpresaLogada.Rows[0]["Codigo"]));
+            // The main form's constructor shows the login again; it is closed, then the company is loaded as Load does.
+            Timer login = QuandoAbrir<FrmLogin>(f => true, f => f.Close());
+            var principal = new FrmPrincipal();
+            login.Dispose();
+            Dialogos.Chamar(principal, "CarregarDadosEmpresa");
+            Assert.Equal(1, FrmPrincipal._RegimeTributacaoEmpresa);
         }
 
         [Fact]
