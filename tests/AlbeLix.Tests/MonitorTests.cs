@@ -100,6 +100,29 @@ namespace AlbeLix.Tests
         }
 
         [Fact]
+        public void Opcao_que_falha_mostra_o_erro()
+        {
+            Emitir();
+            FrmPrincipal.dtEmpresaLogada.Rows[0]["EmailPorta"] = "smtp";   // a port that is not a number
+            var tela = new FrmGerenciamentoNFe();
+            tela.Show();
+            Filtrar(tela, MonitorTestes.Cliente);
+            // The address dialog is answered with an address and Enviar; the DANFE viewer is closed.
+            var usuario = new Timer { Interval = 100 };
+            usuario.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f.Name == "FrmEmail") { Campo(f, "txtOutroEmail").Text = "cliente@monitor.teste"; Dialogos.Chamar(f, "btnEnviar_Click", f, EventArgs.Empty); }
+                    else if (f.Name == "FrmVisualizaRelatorios") f.Close();
+            };
+            usuario.Start();
+            var textos = Dialogos.Responder(() => ((ComboBox)Campo(tela, "cbbOpcoes")).SelectedIndex = 2, DialogResult.OK);
+            usuario.Dispose();
+            tela.Close();
+            Assert.StartsWith("Erro : ", Assert.Single(textos));
+        }
+
+        [Fact]
         public void Cancelar_pelo_monitor_recusa_motivo_curto_cancela_e_a_segunda_vez_a_sefaz_recusa()
         {
             int numero = Emitir();
